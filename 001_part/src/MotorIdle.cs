@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MotorIdle : MonoBehaviour
+{
+	public virtual void FixedUpdate () 
+	{
+		IdleSound();
+	}
+	
+	public virtual void IdleSound ()
+	{
+		float idleVar = 0;
+		// Idle pitch is 0.8; full forward on the axis raises it to 1.8.
+		idleVar = Input.GetAxis("Vertical") + 0.8f;
+		audio.pitch = idleVar;
+	}
+	
+	public virtual void Main () {}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MuteSound : MonoBehaviour
+   {
+    public AudioSource[] audioSources;
+    public CarSound carSound;
+
+    public void Start ()
+       {
+        // The list is taken once, so audio sources created later are not muted or restored.
+        audioSources = GameObject.FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+	   }
+
+    public void Mute ()
+       {
+        foreach (AudioSource audioSource  in  audioSources)   
+       	   {
+       	   // Setting volume to zero keeps playback running silently instead of stopping it.
+       	   audioSource.volume = 0;
+	       carSound.enabled = false;
+	       }      
+       }
+
+    public void NotMuted ()
+       {
+        foreach (AudioSource audioSource  in  audioSources)    	
+       	   {
+       	   audioSource.volume = 1;
+	       carSound.enabled = true;
+	       }	               	
+       }	
+
+    public void Main ()
+       {
+        carSound = (CarSound)GameObject.Find("Player").GetComponent(typeof(CarSound));
+	   }
+}

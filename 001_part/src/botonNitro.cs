@@ -1,0 +1,40 @@
+using UnityEngine;
+
+[System.Serializable]
+public class botonNitro : MonoBehaviour
+{
+	public bool estadoNitro;
+	public StatusManager statusManager;
+	public PanelsManagerInGame panelsManagerInGame;
+
+	public virtual void Update()
+	{
+		var Verdadero = true;
+		// Boost needs the button on, more than 1 unit of nitro and nitro installed.
+		if(((estadoNitro == Verdadero) && (!(statusManager.nitro <= 1))) && (statusManager.isNitroInstalled == Verdadero))
+			statusManager.isBoosting = true;
+		else
+			statusManager.isBoosting = false;
+		// While the button stays on without nitro installed, a new coroutine starts every frame.
+		if((estadoNitro == Verdadero) && !statusManager.isNitroInstalled)
+			StartCoroutine(panelsManagerInGame.OpenPanelNoNitro());
+		// Any nitro at or below 1 cancels boosting even if it was set above.
+		if(!(statusManager.nitro > 1))
+			statusManager.isBoosting = false;
+	}
+
+	public virtual void OnPress()
+	{
+		// Presses toggle, so boosting continues until pressed again or nitro runs out.
+		if(!estadoNitro)
+			estadoNitro = true;
+		else
+			estadoNitro = false;
+	}
+
+	public virtual void Main()
+	{
+		statusManager = ((StatusManager)(GameObject.Find("LevelManager").GetComponent(typeof(StatusManager))));
+		panelsManagerInGame = ((PanelsManagerInGame)(GameObject.Find("LevelManager").GetComponent(typeof(PanelsManagerInGame))));
+	}
+}

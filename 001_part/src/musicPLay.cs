@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class musicPLay : MonoBehaviour 
+{
+	// Concepto de este código:
+	// permitir a la aplicación que la música persista en cualquier escena en la cual se encuentre
+	// <de esta forma el jugador en los tutoriales no se siente comprometido con la música
+	// y en la escena del juego, cuando salga de una partida la música siga incambiable a donde se encuentra
+	
+
+	public void Awake ()
+	{
+		// Keeps the music object alive across scene loads; each scene that contains another copy
+		// adds a further player.
+		DontDestroyOnLoad(gameObject);
+	}
+	
+	public void Main ()
+	{
+		
+	}
+}
