@@ -63,7 +63,8 @@ public class BotonBuyConfirm : MonoBehaviour {
 	
 	public void Refresh() {
 	
-		cost = carsData.cost;
+		// The stored price is text such as "u$s 6" or "u$s 1,00"; its number is the cost.
+		cost = (int) float.Parse(carsData.cost.Replace("u$s", "").Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
 		coins = selectCarCamera.coins;
 	
 	}

@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class BotonGarage : MonoBehaviour {
 	
-	public MainMenuControl mainMenuControl;
+	public MainMenuControlx mainMenuControl;
 	public string scene;
 	
 	public void OnClick() {
@@ -30,7 +30,7 @@ public class BotonGarage : MonoBehaviour {
 	public void Main() {
 	
 	
-		mainMenuControl = (MainMenuControl) GameObject.Find ("Camera").GetComponent(typeof(MainMenuControl));
+		mainMenuControl = (MainMenuControlx) GameObject.Find ("Camera").GetComponent(typeof(MainMenuControlx));
 	
 		
 	}

@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class BotonGoRace : MonoBehaviour {
 
-	public MainMenuControl mainMenuControl;
+	public MainMenuControlx mainMenuControl;
 	public PanelsManagerMainMenu panelsManagerMainMenu;
 	
 	
@@ -36,7 +36,7 @@ public class BotonGoRace : MonoBehaviour {
 	public void Main() {
 	
 	
-		mainMenuControl = (MainMenuControl) GameObject.Find("Camera").GetComponent(typeof(MainMenuControl));
+		mainMenuControl = (MainMenuControlx) GameObject.Find("Camera").GetComponent(typeof(MainMenuControlx));
 		panelsManagerMainMenu = (PanelsManagerMainMenu) GameObject.Find ("Camera").GetComponent(typeof(PanelsManagerMainMenu));
 	}
 }

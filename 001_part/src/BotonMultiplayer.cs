@@ -5,7 +5,7 @@ using System.Collections;
 public class BotonMultiplayer : MonoBehaviour {
 	
 	public PanelsManagerMainMenu panelsManagerMainMenu;
-	public MainMenuControl mainMenuControl;
+	public MainMenuControlx mainMenuControl;
 	
 	
 	public void OnClick() {
@@ -37,7 +37,7 @@ public class BotonMultiplayer : MonoBehaviour {
 	public void Main() {
 	
 		panelsManagerMainMenu = (PanelsManagerMainMenu) GameObject.Find("Camera").GetComponent(typeof(PanelsManagerMainMenu));
-		mainMenuControl = (MainMenuControl) GameObject.Find("Camera").GetComponent(typeof(MainMenuControl));
+		mainMenuControl = (MainMenuControlx) GameObject.Find("Camera").GetComponent(typeof(MainMenuControlx));
 		
 	}
 }

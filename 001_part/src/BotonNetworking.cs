@@ -4,7 +4,7 @@ using UnityEngine;
 public class BotonNetworking : MonoBehaviour {
 
 	public PanelsManager panelsManager;
-	public BotonBackGarage botonBackGarage;
+	public botonBackGarage botonBackGarage;
 
 
 	public void OnClick () {
@@ -80,7 +80,7 @@ public class BotonNetworking : MonoBehaviour {
 	public void Main () {
 
 		panelsManager = (PanelsManager)GameObject.Find("Main Camera").GetComponent(typeof(PanelsManager));
-		botonBackGarage = (BotonBackGarage)GameObject.Find("ButtonBack").GetComponent(typeof(BotonBackGarage));
+		botonBackGarage = (botonBackGarage)GameObject.Find("ButtonBack").GetComponent(typeof(botonBackGarage));
 	
 	}
 

@@ -7,7 +7,7 @@ public class BotonRestorePurchases : MonoBehaviour {
 
 	public UIPanel panelWait;
 	public PanelsManager panelsManager;
-	public BotonBackGarage botonBackGarage;
+	public botonBackGarage botonBackGarage;
 	public CheckForInternet checkForInternet;
 
 
@@ -51,7 +51,7 @@ public class BotonRestorePurchases : MonoBehaviour {
 
 		panelWait = (UIPanel)GameObject.Find("PanelWait").GetComponent(typeof(UIPanel));
 		panelsManager = (PanelsManager)GameObject.Find("Main Camera").GetComponent(typeof(PanelsManager));
-		botonBackGarage = (BotonBackGarage)GameObject.Find("ButtonBack").GetComponent(typeof(BotonBackGarage));
+		botonBackGarage = (botonBackGarage)GameObject.Find("ButtonBack").GetComponent(typeof(botonBackGarage));
 		checkForInternet = (CheckForInternet)GameObject.Find("Main Camera").GetComponent(typeof(CheckForInternet));
 
 

@@ -72,7 +72,7 @@ public class CarsData : MonoBehaviour {
 	/// The 0.1 second wait runs first, before selectedCar is read from the camera; every key, name
 	/// and label below depends on that value.
 	/// </summary>
-	IEnumerator Refresh()
+	public IEnumerator Refresh()
 	{
 		yield return new WaitForSeconds(0.1f);
 		selectedCar = selectCarCamera.selectedCar;

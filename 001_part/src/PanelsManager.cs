@@ -42,6 +42,7 @@ public class PanelsManager : MonoBehaviour
 	public BoxCollider buttonCancelNotEnough ;
 	public BoxCollider buttonGetNotEnough ;
 	
+	public BoxCollider buttonBuy ;
 	public BoxCollider buttonBuyCancel ;
 	public BoxCollider buttonBuySure ;
 	
@@ -650,6 +651,7 @@ public class PanelsManager : MonoBehaviour
 		buttonQuit = (BoxCollider)GameObject.Find("ButtonQuit").GetComponent(typeof(BoxCollider));
 		buttonCancelNotEnough = (BoxCollider)GameObject.Find("ButtonCancelNotEnough").GetComponent(typeof(BoxCollider));
 		buttonGetNotEnough = (BoxCollider)GameObject.Find("ButtonGetNotEnough").GetComponent(typeof(BoxCollider));
+		buttonBuy = (BoxCollider)GameObject.Find("ButtonBuy").GetComponent(typeof(BoxCollider));
 		buttonBuyCancel = (BoxCollider)GameObject.Find("ButtonBuyCancel").GetComponent(typeof(BoxCollider));
 		buttonBuySure = (BoxCollider)GameObject.Find("ButtonBuySure").GetComponent(typeof(BoxCollider));
 		buttonQuitCancel = (BoxCollider)GameObject.Find("ButtonQuitCancel").GetComponent(typeof(BoxCollider));

@@ -7,12 +7,12 @@ public class SplashScreen : MonoBehaviour
     /// Loads the track scene as soon as the splash screen starts, so the splash is shown for a
     /// single frame at most.
     /// </summary>
-    public override void Start()
+    public virtual void Start()
     {
 		Application.LoadLevel("pruebaterreno3ds");
     }
     
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -13,7 +13,7 @@ public class SteeringWheel : MonoBehaviour
 		pivotPoint = new Vector2(80,80);
 	}
 	
-	public override void Update()
+	public virtual void Update()
 	{
 		pivotPoint.x = rotableGUIScript.relativePosition.x;
 		pivotPoint.y = -rotableGUIScript.relativePosition.y;
@@ -104,7 +104,7 @@ public class SteeringWheel : MonoBehaviour
 		}
 	}
 	
-	public override void Main() {
+	public virtual void Main() {
 		// Main caches the RotableGui on this object; Update reads it every frame and needs it set.
 		rotableGUIScript = (RotableGui) GetComponent(typeof(RotableGui));
 	}

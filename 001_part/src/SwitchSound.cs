@@ -10,7 +10,7 @@ public class SwitchSound : MonoBehaviour
     {
     }
 
-    public override void Start()
+    public virtual void Start()
     {
 		// Only these two circuit names change the clip; any other circuit keeps the AudioSource's
 		// existing clip.
@@ -25,7 +25,7 @@ public class SwitchSound : MonoBehaviour
 		}
     }
     
-    public override void Main()
+    public virtual void Main()
     {
     	// Needs an object named exactly "LevelManager" in the scene before Start runs.
     	levelManager = (LevelManager) GameObject.Find ("LevelManager").GetComponent(typeof(LevelManager));

@@ -40,7 +40,7 @@ public class TunningCar : MonoBehaviour
     {
     }
 
-    public override void Start()
+    public virtual void Start()
     {
 		// When no car is saved, the key prefixes are empty and every upgrade level reads as 0.
 		selectedCar=PlayerPrefs.GetString("selectedCar");
@@ -295,7 +295,7 @@ public class TunningCar : MonoBehaviour
 			carSettings.esp=true;
     }
     
-    public override void Main()
+    public virtual void Main()
     {
     	statusManager = (StatusManager) GetComponent(typeof(StatusManager));
     }

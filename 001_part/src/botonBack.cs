@@ -9,7 +9,7 @@ public class botonBack : MonoBehaviour
 {
     public BotonCredits botonCredits;
     public PanelsManagerMainMenu panelsManagerMainMenu;
-    public MainMenuControl mainMenuControl;
+    public MainMenuControlx mainMenuControl;
 
     /// <summary>
     /// Escape checks the panels in order: seasons, go-race, credits, main buttons, need-season.
@@ -110,12 +110,12 @@ public class botonBack : MonoBehaviour
 
     /// <summary>
     /// Both managers are looked up on the object named "Camera". That object must carry
-    /// PanelsManagerMainMenu and MainMenuControl.
+    /// PanelsManagerMainMenu and MainMenuControlx.
     /// </summary>
     public virtual void Main()
     {
         botonCredits = GameObject.Find("ButtonCredits").GetComponent<BotonCredits>();
         panelsManagerMainMenu = GameObject.Find("Camera").GetComponent<PanelsManagerMainMenu>();
-        mainMenuControl = GameObject.Find("Camera").GetComponent<MainMenuControl>();
+        mainMenuControl = GameObject.Find("Camera").GetComponent<MainMenuControlx>();
     }
 }

@@ -164,6 +164,13 @@ public class botonBackGarage : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// The back step that other garage buttons take: the same as a click.
+	/// </summary>
+	public virtual void Back () {
+		OnClick();
+	}
+	
+	/// <summary>
 	/// Starts the camera fade-out, then waits 0.3 seconds so the fade can show before the main menu
 	/// scene loads; a second press during the wait starts another load.
 	/// </summary>
