@@ -55,8 +55,11 @@ namespace UnityEngine
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).OfType<T>().FirstOrDefault(); }
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return Engine.Scene.Where(g => g.activeInHierarchy).SelectMany<GameObject, Object>(g => type == typeof(GameObject)
+			Object[] found = Engine.Scene.Where(g => g.activeInHierarchy).SelectMany<GameObject, Object>(g => type == typeof(GameObject)
 				? new Object[] { g } : g.components.Where(type.IsInstanceOfType)).ToArray();
+			var typed = (Object[])Array.CreateInstance(type, found.Length);
+			found.CopyTo(typed, 0);
+			return typed;
 		}
 	}
 
@@ -86,6 +89,7 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
+		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
 		public Component GetComponentInChildren(Type type) { return GetComponentsInChildren<Component>().FirstOrDefault(type.IsInstanceOfType); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
@@ -236,12 +240,22 @@ namespace UnityEngine
 			MethodInfo m = Method(c.GetType(), method, value);
 			return m == null ? null : Call(c, m, value);
 		}
+		/// <summary>A script's exception is logged and the frame goes on, as in the engine.</summary>
 		static object Call(MonoBehaviour c, MethodInfo m, object value)
 		{
-			object result = m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
-			return result is IEnumerator e ? StartCoroutine(c, e) : result;
+			object result;
+			try { result = m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value }); }
+			catch (TargetInvocationException e) { Debug.LogError(c.GetType().Name + "." + m.Name + ": " + e.InnerException); return null; }
+			return result is IEnumerator e2 ? StartCoroutine(c, e2) : result;
 		}
+		static readonly Dictionary<(Type, string, Type), MethodInfo> Methods = new Dictionary<(Type, string, Type), MethodInfo>();
 		static MethodInfo Method(Type type, string name, object value)
+		{
+			var key = (type, name, value?.GetType());
+			if (!Methods.TryGetValue(key, out MethodInfo found)) Methods[key] = found = FindMethod(type, name, value);
+			return found;
+		}
+		static MethodInfo FindMethod(Type type, string name, object value)
 		{
 			var all = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(m => m.Name == name).ToList();
 			return all.FirstOrDefault(m => m.GetParameters().Length == 1 && (value == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(value)))
@@ -262,7 +276,10 @@ namespace UnityEngine
 			{
 				if (!co.owner || co.stack.Count == 0) { co.done = true; return; }
 				IEnumerator e = co.stack.Peek();
-				if (!e.MoveNext()) { co.stack.Pop(); continue; }
+				bool more;
+				try { more = e.MoveNext(); }
+				catch (Exception x) { Debug.LogError(co.owner.GetType().Name + " coroutine: " + x); co.done = true; return; }
+				if (!more) { co.stack.Pop(); continue; }
 				switch (e.Current)
 				{
 					case WaitForSeconds w: co.wakeAt = Time.time + w.seconds; return;
@@ -297,6 +314,19 @@ namespace UnityEngine
 				if (c) Send(c, "Awake", null);
 				ToStart.Add(c);
 			}
+		}
+
+		/// <summary>Builds a prefab for Resources.Load: kept out of the scene, its scripts not woken.</summary>
+		public static void RegisterPrefab(Func<GameObject> build)
+		{
+			Loading = true;
+			try
+			{
+				GameObject prefab = build();
+				foreach (Transform t in prefab.transform.SelfAndDescendants()) { Scene.Remove(t.gameObject); t.gameObject.isPrefab = true; }
+				Prefabs[prefab.name] = prefab;
+			}
+			finally { Loading = false; }
 		}
 
 		public static void LoadScene(string name)
@@ -365,7 +395,8 @@ namespace UnityEngine
 			var now = new HashSet<(Collider, Collider)>();
 			foreach (var trigger in colliders.Where(c => c.isTrigger && c is BoxCollider))
 				foreach (var other in colliders)
-					if (other != trigger && other.transform.root != trigger.transform.root && trigger.Contains(other) && (!other.isTrigger || other.attachedRigidbody))
+					if (other != trigger && other.transform.root != trigger.transform.root && trigger.Contains(other)
+						&& (!other.isTrigger || other.attachedRigidbody) && !now.Contains((other, trigger)))
 						now.Add((trigger, other));
 			foreach (var pair in now) Touch(pair, Touching.Contains(pair) ? "OnTriggerStay" : "OnTriggerEnter");
 			foreach (var pair in Touching.Where(p => !now.Contains(p)).ToList()) Touch(pair, "OnTriggerExit");
@@ -406,7 +437,7 @@ namespace UnityEngine
 			go.transform.localPosition = source.transform.localPosition;
 			go.transform.localRotation = source.transform.localRotation;
 			go.transform.localScale = source.transform.localScale;
-			foreach (var c in source.components)
+			foreach (var c in source.components.Where(c => !(c is Transform)))
 			{
 				var cc = (Component)Activator.CreateInstance(c.GetType());
 				foreach (FieldInfo f in Fields(c.GetType())) f.SetValue(cc, f.GetValue(c));

@@ -216,7 +216,7 @@ namespace UnityEngine
 		public Vector3 localPosition, localScale = Vector3.one;
 		public Quaternion localRotation;
 
-		internal Transform(GameObject go) { Attach(go); go.components.Remove(this); }
+		internal Transform(GameObject go) { Attach(go); }
 		public Transform parent
 		{
 			get { return parentValue; }

@@ -1,6 +1,7 @@
 // Stand-in for the UI kit (UIPanel, UILabel, UISprite, UIAnchor, UISlider, UIPopupList, UIInput,
-// UIDragPanelContents): widgets that hold the values the scripts set. A popup list sends its
-// change to its receiver; an input sends its submit message. Nothing is drawn.
+// UIDragPanelContents, UIButtonMessage): widgets that hold the values the scripts set. A popup
+// list sends its change to its receiver, an input its submit message, a button message its
+// function to its target. Nothing is drawn.
 using UnityEngine;
 
 public class UIPanel : Behaviour { public float alpha = 1; }
@@ -38,4 +39,13 @@ public class UIInput : Behaviour
 
 	/// <summary>What the kit does on the return key: sends the submit message to the receiver.</summary>
 	public void Submit() { (eventReceiver ? eventReceiver : gameObject).SendMessage(functionName, text, SendMessageOptions.DontRequireReceiver); }
+}
+
+/// <summary>Sends a message to a target when its button is clicked, as the kit's button message does.</summary>
+public class UIButtonMessage : MonoBehaviour
+{
+	public GameObject target;
+	public string functionName;
+
+	void OnClick() { target.SendMessage(functionName, gameObject, SendMessageOptions.DontRequireReceiver); }
 }

@@ -223,11 +223,9 @@ public class CheckTrigger : MonoBehaviour
 									StartCoroutine(finishManager.Finish());
 									if (!(timeLap4Rival <= 0))
 									{
-										// Unlike the other laps, this branch leaves
-										// levelManager.position unchanged and only updates the
-										// label.
 										if (!(timeLap4Player <= timeLap4Rival))
 										{
+											levelManager.position = 2;
 											labelPos.text = "POS 2nd";
 											levelManager.timeDifference = timeLap4Player - timeLap4Rival;
 											if (showDiff)

@@ -339,11 +339,12 @@ public class FinishManager : MonoBehaviour
 		labelNewTotalXP.text = "Total XP:    " + coinsAndXpManager.newCurrentXP;
 		labelNewTotalXP.enabled = true;
 		yield return new WaitForSeconds(0.5f);
-		// Home and Restart get only their sprite and label enabled here. Their BoxColliders,
-		// disabled in Start, are not re-enabled by this class.
+		// Home and Restart, disabled in Start, come back with their colliders, sprites and labels.
 		soundTypewriter.Play();
+		((BoxCollider)buttonHome.GetComponent(typeof(BoxCollider))).enabled = true;
 		((UISprite)buttonHome.GetComponentInChildren(typeof(UISprite))).enabled = true;
 		((UILabel)buttonHome.GetComponentInChildren(typeof(UILabel))).enabled = true;
+		((BoxCollider)buttonRestart.GetComponent(typeof(BoxCollider))).enabled = true;
 		((UISprite)buttonRestart.GetComponentInChildren(typeof(UISprite))).enabled = true;
 		((UILabel)buttonRestart.GetComponentInChildren(typeof(UILabel))).enabled = true;
 	}

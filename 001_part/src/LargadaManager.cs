@@ -38,6 +38,14 @@ public class LargadaManager : MonoBehaviour
 	
 	public CarControl carControl;
 	
+	/// <summary>
+	/// The countdown starts with the race.
+	/// </summary>
+	public virtual void Start()
+	{
+		DetectLargada();
+	}
+	
 	public virtual  void DetectLargada()
 	{
 		// The race type is matched against exact strings. Any other value starts no countdown, so

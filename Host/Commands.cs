@@ -1,0 +1,144 @@
+// The typed commands: each acts on the current scene, then frames run for the time it takes.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public class Commands
+{
+	readonly TextWriter output;
+	public Commands(TextWriter output) { this.output = output; }
+
+	public void Start()
+	{
+		Engine.LoadScene(Engine.SceneNames[0]);
+		output.WriteLine("loaded " + Application.loadedLevelName);
+	}
+
+	public static void Frames(float seconds)
+	{
+		for (int i = 0; i < Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime)); i++) Engine.Frame();
+	}
+
+	/// <summary>Runs one command line; false on "quit".</summary>
+	public bool Run(string line)
+	{
+		List<string> words = Split(line);
+		if (words.Count == 0) return true;
+		string verb = words[0], name = words.Count > 1 ? words[1] : "", rest = string.Join(" ", words.Skip(2));
+		try
+		{
+			switch (verb)
+			{
+				case "quit": return false;
+				case "click": Touch(name, c => c.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver), "clicked"); break;
+				case "press": Touch(name, c => c.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver), "pressed"); break;
+				case "release": Touch(name, c => c.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver), "released"); break;
+				case "key": Input.Press(Key(name)); Engine.Frame(); Input.Release(Key(name)); Engine.Frame(); Done("key " + name); break;
+				case "hold": Input.Press(Key(name)); Engine.Frame(); Done("holding " + name); break;
+				case "up": Input.Release(Key(name)); Engine.Frame(); Done("released " + name); break;
+				case "axis": Input.Axes[name] = float.Parse(rest, CultureInfo.InvariantCulture); Engine.Frame(); Done("axis " + name + " = " + rest); break;
+				case "select": Find(name)?.GetComponent<UIPopupList>().selection = rest; Frames(0.2f); Done("selected " + rest); break;
+				case "type":
+					UIInput input = Find(name)?.GetComponent<UIInput>();
+					if (input == null) break;
+					input.text = rest;
+					input.Submit();
+					Engine.Frame();
+					Done("typed '" + rest + "' into " + name);
+					break;
+				case "gui": GUI.PendingClick = string.Join(" ", words.Skip(1)); Engine.Frame(); Done("gui button " + GUI.PendingClick); break;
+				case "move":
+					GameObject what = Find(name), where = Find(rest);
+					if (what == null || where == null) break;
+					what.transform.position = where.transform.position;
+					Frames(0.1f);
+					Done("moved " + name + " to " + rest);
+					break;
+				case "wait": Frames(float.Parse(name, CultureInfo.InvariantCulture)); Done("waited " + name + " s"); break;
+				case "load": Application.LoadLevel(name); Engine.Frame(); Done("scene " + Application.loadedLevelName); break;
+				case "show": Show(); break;
+				case "prefs": foreach (var p in PlayerPrefs.Values) output.WriteLine("  " + p.Key + " = " + Convert.ToString(p.Value, CultureInfo.InvariantCulture)); break;
+				default: output.WriteLine("error: unknown command " + verb); break;
+			}
+		}
+		catch (Exception e) when (e is FormatException || e is ArgumentException)
+		{
+			output.WriteLine("error: " + e.Message);
+		}
+		return true;
+	}
+
+	void Done(string what) { output.WriteLine("> " + what + " (t=" + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + ")"); }
+
+	GameObject Find(string name)
+	{
+		GameObject go = GameObject.Find(name);
+		if (go == null) output.WriteLine("error: no object " + name);
+		return go;
+	}
+
+	static KeyCode Key(string name) { return Enum.Parse<KeyCode>(name, true); }
+
+	/// <summary>A click or press reaches an object only while its BoxCollider is enabled.</summary>
+	void Touch(string name, Action<GameObject> send, string what)
+	{
+		GameObject go = Find(name);
+		if (go == null) return;
+		BoxCollider box = go.GetComponent<BoxCollider>();
+		if (box == null || !box.enabled) { output.WriteLine("error: " + name + " is not clickable"); Engine.Frame(); return; }
+		send(go);
+		Engine.Frame();
+		Done(what + " " + name);
+	}
+
+	/// <summary>The scene's name, its enabled panels, the widgets they show, the active cameras and what the GUI drew.</summary>
+	void Show()
+	{
+		output.WriteLine("scene " + Application.loadedLevelName);
+		var live = Engine.Scene.Where(g => g.activeInHierarchy).ToList();
+		output.WriteLine("  panels: " + string.Join(", ", live.Where(g => g.GetComponent<UIPanel>() is UIPanel p && p.enabled).Select(g => g.name)));
+		foreach (var go in live.Where(Shown))
+		{
+			if (IsButtonPart(go)) continue;
+			BoxCollider box = go.GetComponent<BoxCollider>();
+			if (box != null && go.transform.Find("Label") != null)
+			{
+				UILabel text = go.transform.Find("Label").GetComponent<UILabel>();
+				UISprite art = go.transform.Find("Background").GetComponent<UISprite>();
+				output.WriteLine("  button " + go.name + (box.enabled ? "" : " (off)") + ": " + (text.enabled ? text.text : "") + (art.enabled ? " [" + art.spriteName + "]" : ""));
+			}
+			foreach (UILabel label in go.GetComponents<UILabel>().Where(l => l.enabled)) output.WriteLine("  label " + go.name + ": " + label.text);
+			foreach (UISprite sprite in go.GetComponents<UISprite>().Where(s => s.enabled)) output.WriteLine("  sprite " + go.name + ": " + sprite.spriteName);
+			foreach (UISlider bar in go.GetComponents<UISlider>()) output.WriteLine("  bar " + go.name + ": " + bar.sliderValue.ToString("0.00", CultureInfo.InvariantCulture));
+		}
+		output.WriteLine("  cameras: " + string.Join(", ", live.Where(g => g.GetComponent<Camera>() is Camera c && c.enabled).Select(g => g.name)));
+		foreach (string drawn in GUI.Drawn) output.WriteLine("  gui: " + drawn);
+	}
+
+	static bool IsButtonPart(GameObject go)
+	{
+		return (go.name == "Label" || go.name == "Background") && go.transform.parent?.gameObject.GetComponent<BoxCollider>() != null;
+	}
+
+	/// <summary>A widget shows while no panel above it is disabled.</summary>
+	static bool Shown(GameObject go)
+	{
+		for (Transform t = go.transform; t != null; t = t.parent)
+			if (t.gameObject.GetComponent<UIPanel>() is UIPanel panel && !panel.enabled) return false;
+		return true;
+	}
+
+	/// <summary>Words split at spaces; a name in double quotes may hold spaces.</summary>
+	static List<string> Split(string line)
+	{
+		var words = new List<string>();
+		string[] parts = line.Trim().Split('"');
+		for (int i = 0; i < parts.Length; i++)
+			if (i % 2 == 1) words.Add(parts[i]);
+			else words.AddRange(parts[i].Split(' ', StringSplitOptions.RemoveEmptyEntries));
+		return words;
+	}
+}
