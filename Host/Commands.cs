@@ -114,6 +114,15 @@ public class Commands
 			foreach (UISprite sprite in go.GetComponents<UISprite>().Where(s => s.enabled)) output.WriteLine("  sprite " + go.name + ": " + sprite.spriteName);
 			foreach (UISlider bar in go.GetComponents<UISlider>()) output.WriteLine("  bar " + go.name + ": " + bar.sliderValue.ToString("0.00", CultureInfo.InvariantCulture));
 		}
+		if (GameObject.Find("Player")?.GetComponent<CarControl>() is CarControl car)
+			output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  player: motor {0:0.##} steer {1:0.##} handbrake {2:0.##} motorMax {3:0.##} at {4}",
+				car.motorInput, car.steerInput, car.handbrakeInput, car.motorMax, car.transform.position));
+		if (GameObject.Find("LevelManager")?.GetComponent<LevelManager>() is LevelManager race)
+		{
+			StatusManager status = race.GetComponent<StatusManager>();
+			output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  race: time {0} lap {1} position {2} health {3:0.#} nitro {4:0.#}{5}",
+				race.timeString, race.currentLap, race.position, status.health, status.nitro, status.isBoosting ? " boosting" : ""));
+		}
 		output.WriteLine("  cameras: " + string.Join(", ", live.Where(g => g.GetComponent<Camera>() is Camera c && c.enabled).Select(g => g.name)));
 		foreach (string drawn in GUI.Drawn) output.WriteLine("  gui: " + drawn);
 	}

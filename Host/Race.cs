@@ -13,12 +13,18 @@ public static partial class Scenes
 	{
 		GameObject level = Obj("LevelManager", null, typeof(LoadCars), typeof(LevelManager), typeof(StatusManager), typeof(PanelsManagerInGame),
 			typeof(HudManager), typeof(CamaraManager), typeof(MuteSound), typeof(FinishManager), typeof(CoinsAndXpManager), typeof(AutoRespawn),
-			typeof(AutomaticLOD), typeof(LargadaManager), typeof(TunningCar), typeof(NitroOn), typeof(bp), typeof(DestroyMusic), typeof(NeverSleepScreen));
-		level.GetComponent<bp>().textureHealth = new Texture2D { name = "health" };
-		level.GetComponent<bp>().textureNitro = new Texture2D { name = "nitro" };
-		level.GetComponent<bp>().matHealth = new Material();
-		level.GetComponent<bp>().matNitro = new Material();
-		level.With<bp>(b => { b.xHealth = b.xNitro = 40; b.yHealth = 20; b.yNitro = 12; b.wHealth = b.wNitro = 4; b.hHealth = b.hNitro = 25; });
+			typeof(AutomaticLOD), typeof(LargadaManager), typeof(TunningCar), typeof(NitroOn));
+		// The health and nitro bars at the top left, a quarter of the screen wide.
+		level.Add<bp>(b =>
+		{
+			b.textureHealth = new Texture2D { name = "health" };
+			b.textureNitro = new Texture2D { name = "nitro" };
+			b.matHealth = new Material();
+			b.matNitro = new Material();
+			b.xHealth = b.xNitro = 40; b.yHealth = 20; b.yNitro = 12; b.wHealth = b.wNitro = 4; b.hHealth = b.hNitro = 25;
+		});
+		level.Add<DestroyMusic>();
+		level.Add<NeverSleepScreen>();
 		Obj("Directional light", null, typeof(Light));
 		Sound("soundLoose"); Sound("soundWin"); Sound("soundWellDone"); Sound("soundTypewriter"); Sound("soundCatoLoop");
 		Sound("Ambience").Add<SwitchSound>(s => s.myAudioClip = new[] { new AudioClip { name = "Zarate" }, new AudioClip { name = "JRTen" } });
@@ -33,7 +39,7 @@ public static partial class Scenes
 		Camera("camCopkit");
 		Camera("CamWheel");
 		Camera("CameraFinish");
-		Camera("CameraStart", null, true).Add<AudioListener>();
+		Camera("CameraStart", null, true).With<AudioListener>().Add<CameraIntroMovement>();
 		Obj("CamStartFinalLocation").At(40, 5, 10);
 		GameObject cameraAI = Camera("CameraAI");
 		cameraAI.Add<CamSmoothFollow>();

@@ -329,6 +329,20 @@ namespace UnityEngine
 			finally { Loading = false; }
 		}
 
+		/// <summary>Empties the engine: no objects, coroutines or input, the clock at zero.</summary>
+		public static void Reset()
+		{
+			foreach (var go in Scene.Where(g => g.transform.parent == null).ToList()) go.DestroyTree();
+			Coroutines.Clear();
+			ToStart.Clear();
+			Touching.Clear();
+			PendingLevel = null;
+			Time.time = Time.fixedTime = Time.unscaledTime = fixedTime = 0;
+			Time.timeScale = 1;
+			Input.Held.Clear();
+			Input.Axes.Clear();
+		}
+
 		public static void LoadScene(string name)
 		{
 			foreach (var go in Scene.Where(g => !g.keep && g.transform.parent == null).ToList()) go.DestroyTree();

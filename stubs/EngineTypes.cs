@@ -148,6 +148,7 @@ namespace UnityEngine
 		public static float GetFloat(string key, float fallback = 0) { return Values.TryGetValue(key, out object v) && v is float f ? f : fallback; }
 		public static string GetString(string key, string fallback = "") { return Values.TryGetValue(key, out object v) && v is string s ? s : fallback; }
 		public static void DeleteAll() { Values.Clear(); }
+		public static void DeleteKey(string key) { Values.Remove(key); }
 
 		public static void Save()
 		{
