@@ -215,7 +215,7 @@ namespace UnityEngine
 	/// <summary>The frame loop, the scene list and message delivery.</summary>
 	public static class Engine
 	{
-		public const float FrameTime = 0.02f;
+		public static float FrameTime = 0.02f;
 		public static readonly List<GameObject> Scene = new List<GameObject>();
 		internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
 		static readonly List<MonoBehaviour> ToStart = new List<MonoBehaviour>();

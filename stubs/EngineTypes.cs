@@ -106,7 +106,7 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time, deltaTime = Engine.FrameTime, timeScale = 1, fixedTime, unscaledTime;
+		public static float time, deltaTime = 0.02f, timeScale = 1, fixedTime, unscaledTime;
 		public static float fixedDeltaTime = 0.02f;
 		public static float realtimeSinceStartup { get { return unscaledTime; } }
 	}

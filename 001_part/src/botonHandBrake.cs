@@ -7,9 +7,10 @@ public class botonHandBrake : MonoBehaviour
 	public CarControl carControl;
 
 	/// <summary>
-	/// Pushed every frame, so the car always holds the button's state.
+	/// Pushed every frame after the throttle button has set the Space key's handbrake, so either
+	/// one holds the car.
 	/// </summary>
-	public virtual void Update() => carControl.handbrakeInput = estadoHandBrake;
+	public virtual void Update() => carControl.handbrakeInput = Mathf.Max(carControl.handbrakeInput, estadoHandBrake);
 
 	/// <summary>
 	/// Each press flips between 0 and 1, so the handbrake stays on until pressed again.

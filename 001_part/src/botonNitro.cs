@@ -11,9 +11,10 @@ public class botonNitro : MonoBehaviour
 	{
 		var Verdadero = true;
 		// Boost needs the button on, more than 1 unit of nitro and nitro installed.
+		// With the button off the boost is left to the N key (NitroOn).
 		if(((estadoNitro == Verdadero) && (!(statusManager.nitro <= 1))) && (statusManager.isNitroInstalled == Verdadero))
 			statusManager.isBoosting = true;
-		else
+		else if(estadoNitro == Verdadero)
 			statusManager.isBoosting = false;
 		// While the button stays on without nitro installed, a new coroutine starts every frame.
 		if((estadoNitro == Verdadero) && !statusManager.isNitroInstalled)
@@ -29,7 +30,10 @@ public class botonNitro : MonoBehaviour
 		if(!estadoNitro)
 			estadoNitro = true;
 		else
+		{
 			estadoNitro = false;
+			statusManager.isBoosting = false;
+		}
 	}
 
 	public virtual void Main()
