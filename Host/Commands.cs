@@ -49,7 +49,7 @@ public class Commands
 					Engine.Frame();
 					Done("typed '" + rest + "' into " + name);
 					break;
-				case "gui": GUI.PendingClick = string.Join(" ", words.Skip(1)); Engine.Frame(); Done("gui button " + GUI.PendingClick); break;
+				case "gui": GUI.PendingClick = string.Join(" ", words.Skip(1)); Done("gui button " + GUI.PendingClick); Engine.Frame(); break;
 				case "move":
 					GameObject what = Find(name), where = Find(rest);
 					if (what == null || where == null) break;

@@ -148,7 +148,7 @@ public static partial class Scenes
 		Obj("InputGameComments", lobby.transform).Add<UIInput>(i => { i.eventReceiver = create; i.functionName = "OnSubmitComments"; });
 		Obj("HostList", lobby.transform, typeof(ConnectToHost));
 		Obj("MultiplayerSpawn", lobby.transform).At(0, 1, 0).Add<LoadMultiplayer>(l => l.playerPrefab = Engine.Prefabs["MultiplayerCar"].transform);
-		lobby.Off();
+		lobby.GetComponent<UIPanel>().enabled = false;
 
 		Obj("RevMobGO", null, typeof(RevMobSampleAppJavaScript));
 		AdManager();

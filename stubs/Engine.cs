@@ -341,6 +341,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Input.Held.Clear();
 			Input.Axes.Clear();
+			Network.Reset();
 		}
 
 		public static void LoadScene(string name)

@@ -47,7 +47,7 @@ namespace UnityEngine
 	{
 		public static void BeginHorizontal(params GUILayoutOption[] options) { }
 		public static void EndHorizontal() { GUI.Draw("--"); }
-		public static void Label(string text, params GUILayoutOption[] options) { GUI.Draw(text); }
+		public static void Label(string text, params GUILayoutOption[] options) { GUI.Draw(text ?? ""); }
 		public static void Space(float pixels) { }
 		public static void FlexibleSpace() { }
 		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Button(text); }
@@ -82,12 +82,14 @@ namespace UnityEngine
 		public static bool HavePublicAddress() { return false; }
 		public static NetworkConnectionError InitializeServer(int connections, int port, bool useNat)
 		{
+			if (isServer) { Debug.LogError("the server is already running on port " + server.port); return NetworkConnectionError.ConnectionFailed; }
 			server = new HostData { ip = new[] { "127.0.0.1" }, port = port, playerLimit = connections + 1, connectedPlayers = 1, useNat = useNat };
 			isServer = true;
 			Debug.Log("server started on port " + port + " for " + connections + " connection(s)");
 			return NetworkConnectionError.NoError;
 		}
 		internal static HostData Server { get { return server; } }
+		internal static void Reset() { server = null; isServer = isClient = false; MasterServer.Hosts.Clear(); }
 
 		/// <summary>Connects to a host of the master list and tells every script of the scene.</summary>
 		public static NetworkConnectionError Connect(string[] ip, int port)

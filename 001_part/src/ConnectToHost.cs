@@ -25,7 +25,7 @@ public class ConnectToHost : MonoBehaviour
 		for (int length = ((System.Array)array2).Length; i < length; i++)
 		{
 			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			// Each row shows the name, the current and maximum players, and the comment.
+			// Each row shows the name, the current and maximum players, the addresses and the comment.
 			hostInfo = new StringBuilder().Append(array2[i].gameName).Append(" ").Append("" + array2[i].connectedPlayers).Append(" / ").Append("" + array2[i].playerLimit).ToString();
 			GUILayout.Label(hostInfo, new GUILayoutOption[0]);
 			GUILayout.Space((float)5);
@@ -38,6 +38,7 @@ public class ConnectToHost : MonoBehaviour
 				ips = new StringBuilder().Append(ips).Append(array3[j2]).Append(":").Append("" + array2[i].port).Append(" ").ToString();
 			}
 			ips = new StringBuilder().Append(ips).Append("]").ToString();
+			GUILayout.Label((string)ips, new GUILayoutOption[0]);
 			GUILayout.Space((float)5);
 			GUILayout.Label(array2[i].comment, new GUILayoutOption[0]);
 			GUILayout.Space((float)5);
