@@ -39,8 +39,10 @@ public class BootMenuTests
 		PlayerPrefs.SetInt("coins", 1234);
 		PlayerPrefs.SetInt("xp", 56);
 		PlayerPrefs.SetString("selectedCar", "BMW135i");
-		game.Run("load mainMenu", "wait 1");
+		game.Run("load mainMenu", "wait 2");
 		Assert.Equal("no", PlayerPrefs.GetString("mainMenuTransition"));
+		Assert.True(Get<UIAnchor>("HeaderTop").relativeOffset.y < 0.44f);
+		Assert.True(Get<MainMenuControlx>("Camera").alturaGoRace > -0.24f);
 		Assert.Equal("1234", Text("QtyCoins"));
 		Assert.Equal("56", Text("QtyXp"));
 		Assert.True(Get<UISprite>("miniBMW135i").enabled);
