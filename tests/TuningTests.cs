@@ -54,6 +54,7 @@ public class TuningTests
 		game.Run("click ButtonBuyStage1", "click ButtonBuyTunningSure", "wait 0.3");
 		Assert.Equal(1, PlayerPrefs.GetInt("500abarthExhaust"));
 		Assert.Equal(500, PlayerPrefs.GetInt("coins"));
+		Assert.Equal(500, Get<SelectCarCamera>("Main Camera").coins);
 		Assert.True(Open("PanelItems"));
 		Assert.Equal("Installed", Text("LabelStatus1"));
 		Assert.Equal(160 * 1.05f / 1000, Get<UISlider>("powerBar").sliderValue, 3);

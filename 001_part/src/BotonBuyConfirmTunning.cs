@@ -15,6 +15,7 @@ public class BotonBuyConfirmTunning : MonoBehaviour
 	public PanelsManager panelsManager;
 	public PanelItems panelItems;
 	public CarsData carsData;
+	public SelectCarCamera selectCarCamera;
 
 	/// <summary>
 	/// Buys only when the cost is within the saved coins; otherwise nothing is saved and the
@@ -29,6 +30,7 @@ public class BotonBuyConfirmTunning : MonoBehaviour
 			PlayerPrefs.SetInt("coins", coins - cost);
 			PlayerPrefs.SetInt(selectedCar + item, stage);
 			PlayerPrefs.Save();
+			selectCarCamera.Refresh();
 			StartCoroutine(carsData.Refresh());
 			// The items panel reads the levels that the car data refresh loads 0.1 s from now.
 			yield return new WaitForSeconds(0.2f);
@@ -46,5 +48,6 @@ public class BotonBuyConfirmTunning : MonoBehaviour
 		panelsManager = (PanelsManager)GameObject.Find("Main Camera").GetComponent(typeof(PanelsManager));
 		panelItems = (PanelItems)GameObject.Find("PanelItems").GetComponent(typeof(PanelItems));
 		carsData = (CarsData)GameObject.Find("Main Camera").GetComponent(typeof(CarsData));
+		selectCarCamera = (SelectCarCamera)GameObject.Find("Main Camera").GetComponent(typeof(SelectCarCamera));
 	}
 }
