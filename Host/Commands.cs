@@ -99,7 +99,7 @@ public class Commands
 	{
 		output.WriteLine("scene " + Application.loadedLevelName);
 		var live = Engine.Scene.Where(g => g.activeInHierarchy).ToList();
-		output.WriteLine("  panels: " + string.Join(", ", live.Where(g => g.GetComponent<UIPanel>() is UIPanel p && p.enabled).Select(g => g.name)));
+		output.WriteLine("  panels: " + string.Join(", ", live.Where(g => g.GetComponent<UIPanel>() != null && Shown(g)).Select(g => g.name)));
 		foreach (var go in live.Where(Shown))
 		{
 			if (IsButtonPart(go)) continue;

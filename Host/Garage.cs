@@ -83,7 +83,8 @@ public static partial class Scenes
 		for (int stage = 1; stage <= 3; stage++)
 		{
 			Transform panelStage = Panel("PanelStage" + stage, items.transform).transform;
-			foreach (string label in new[] { "LabelTitulo", "LabelStatus", "LabelCost", "LabelPrice" }) Label(label + stage, panelStage);
+			foreach (string label in new[] { "LabelTitulo", "LabelStatus", "LabelCost" }) Label(label + stage, panelStage);
+			Label("LabelPrice" + stage, panelStage, "Price");
 			Sprite("StatusLogo" + stage, panelStage);
 			Sprite("CoinPrice" + stage, panelStage, "coin");
 			Button("ButtonBuyStage" + stage, panelStage, "Buy", typeof(BotonBuyTunning));
