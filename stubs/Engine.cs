@@ -10,7 +10,6 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-	public enum HideFlags { None }
 
 	public class Object
 	{
@@ -52,7 +51,6 @@ namespace UnityEngine
 			Engine.Awaken(copy.GetComponentsInChildren<Component>(true));
 			return original is Component oc ? copy.GetComponent(oc.GetType()) : copy;
 		}
-		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).OfType<T>().FirstOrDefault(); }
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			Object[] found = Engine.Scene.Where(g => g.activeInHierarchy).SelectMany<GameObject, Object>(g => type == typeof(GameObject)
@@ -84,7 +82,6 @@ namespace UnityEngine
 		public bool activeInHierarchy { get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value) { activeSelfValue = value; }
-		public void SetActiveRecursively(bool value) { foreach (Transform t in transform.SelfAndDescendants()) t.gameObject.activeSelfValue = value; }
 
 		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
@@ -116,10 +113,6 @@ namespace UnityEngine
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + method + " has no receiver on " + name);
 		}
-		public void BroadcastMessage(string method, object value = null)
-		{
-			foreach (Transform t in transform.SelfAndDescendants()) t.gameObject.SendMessage(method, value, SendMessageOptions.DontRequireReceiver);
-		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -129,19 +122,8 @@ namespace UnityEngine
 		public Light light { get { return GetComponent<Light>(); } }
 		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
-		public static GameObject Find(string name)
-		{
-			if (name.Contains('/'))
-			{
-				string[] path = name.Trim('/').Split('/');
-				Transform t = Find(path[0])?.transform;
-				foreach (string part in path.Skip(1)) t = t?.Find(part);
-				return t?.gameObject;
-			}
-			return Engine.Scene.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-		}
+		public static GameObject Find(string name) { return Engine.Scene.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
 		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Scene.Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
 
 		internal void DestroyTree()
@@ -169,7 +151,6 @@ namespace UnityEngine
 		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
 		public void SendMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObject.SendMessage(method, value, options); }
-		public void BroadcastMessage(string method, object value = null) { gameObject.BroadcastMessage(method, value); }
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public Collider collider { get { return gameObject.collider; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
@@ -198,16 +179,13 @@ namespace UnityEngine
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public class WaitForFixedUpdate : YieldInstruction { }
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool started;
-		public bool useGUILayout = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string method, object value = null) { return Engine.Call(this, method, value) as Coroutine; }
-		public void StopAllCoroutines() { Engine.Coroutines.Where(c => c.owner == this).ToList().ForEach(c => c.done = true); }
 		public void Invoke(string method, float time) { Engine.Delay(time, () => { if (this) Engine.Call(this, method, null); }); }
 		public static void print(object message) { Debug.Log(message); }
 	}

@@ -62,8 +62,6 @@ namespace UnityEngine
 	}
 
 	public enum NetworkConnectionError { NoError, ConnectionFailed }
-	public class NetworkPlayer { }
-	public class NetworkViewID { }
 
 	public class HostData
 	{

@@ -16,7 +16,6 @@ namespace UnityEngine
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
-		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -37,7 +36,6 @@ namespace UnityEngine
 	{
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
-		public static Vector2 zero { get { return new Vector2(0, 0); } }
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
@@ -55,27 +53,13 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public Vector3 eulerAngles;
-		public static Quaternion identity { get { return new Quaternion(); } }
-		public static Quaternion Euler(float x, float y, float z) { return new Quaternion { eulerAngles = new Vector3(x, y, z) }; }
 		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return new Quaternion { eulerAngles = Vector3.Lerp(a.eulerAngles, b.eulerAngles, t) }; }
-		public static Quaternion LookRotation(Vector3 forward) { return identity; }
 	}
 
 	public struct Rect
 	{
 		public float x, y, width, height;
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-		public bool Contains(Vector2 p) { return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height; }
-	}
-
-	public struct Color
-	{
-		public float r, g, b, a;
-		public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public static Color white { get { return new Color(1, 1, 1); } }
-		public static Color red { get { return new Color(1, 0, 0); } }
-		public static Color green { get { return new Color(0, 1, 0); } }
-		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
 	}
 
 	public static class Mathf
@@ -83,8 +67,6 @@ namespace UnityEngine
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
-		public static float Abs(float v) { return Math.Abs(v); }
-		public static int RoundToInt(float v) { return (int)Math.Round(v); }
 		public static float Max(float a, float b) { return Math.Max(a, b); }
 		public static float Min(float a, float b) { return Math.Min(a, b); }
 	}
@@ -108,7 +90,6 @@ namespace UnityEngine
 	{
 		public static float time, deltaTime = 0.02f, timeScale = 1, fixedTime, unscaledTime;
 		public static float fixedDeltaTime = 0.02f;
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
 	}
 
 	public enum RuntimePlatform { OSXEditor, WindowsEditor, Android, IPhonePlayer, LinuxPlayer }
@@ -171,7 +152,6 @@ namespace UnityEngine
 	{
 		public Vector2 position;
 		public TouchPhase phase;
-		public int fingerId;
 	}
 
 	/// <summary>Keys, axes, mouse and touches as the start's commands set them.</summary>
@@ -182,7 +162,6 @@ namespace UnityEngine
 		public static readonly HashSet<int> MouseHeld = new HashSet<int>();
 		public static Vector3 mousePosition;
 		public static Touch[] touches = new Touch[0];
-		public static int touchCount { get { return touches.Length; } }
 		public static bool GetKey(KeyCode key) { return Held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return Down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return Up.Contains(key); }
@@ -239,18 +218,8 @@ namespace UnityEngine
 		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
 		public Vector3 eulerAngles { get { return localRotation.eulerAngles; } set { localRotation.eulerAngles = value; } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation.eulerAngles = value; } }
-		public Vector3 forward { get { return Vector3.forward; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public Transform Find(string name) { return children.FirstOrDefault(c => c.gameObject.name == name); }
-		public Transform FindChild(string name) { return Find(name); }
-		public void Rotate(float x, float y, float z) { eulerAngles += new Vector3(x, y, z); }
 		public void RotateAround(Vector3 point, Vector3 axis, float angle) { eulerAngles += axis * angle; }
-		public void Translate(Vector3 v) { localPosition += v; }
-		public void LookAt(Transform target) { }
-		public void LookAt(Vector3 target) { }
-		public Vector3 TransformDirection(Vector3 v) { return v; }
-		public Vector3 InverseTransformDirection(Vector3 v) { return v; }
 		internal IEnumerable<Transform> Children() { return children.ToList(); }
 		internal IEnumerable<Transform> SelfAndDescendants() { return new[] { this }.Concat(children.ToList().SelectMany(c => c.SelfAndDescendants())); }
 	}
@@ -280,50 +249,39 @@ namespace UnityEngine
 			return (c - half, c + half);
 		}
 	}
-	public class SphereCollider : Collider { public float radius = 0.5f; }
-	public class MeshCollider : Collider { }
 
-	public struct WheelFrictionCurve { public float stiffness, extremumSlip, extremumValue, asymptoteSlip, asymptoteValue; }
-	public struct WheelHit { public float forwardSlip, sidewaysSlip; }
 	public class WheelCollider : Collider
 	{
-		public float radius = 0.3f, suspensionDistance = 0.2f, mass = 1, motorTorque, brakeTorque, steerAngle, rpm;
+		public float suspensionDistance = 0.2f;
 		public JointSpring suspensionSpring;
-		public WheelFrictionCurve forwardFriction, sidewaysFriction;
 	}
-	public struct JointSpring { public float spring, damper, targetPosition; }
+	public struct JointSpring { public float damper; }
 
-	public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity, centerOfMass;
-		public float mass = 1, drag, angularDrag = 0.05f;
-		public bool isKinematic, useGravity = true;
-		public RigidbodyConstraints constraints;
-		public void Sleep() { }
-		public void WakeUp() { }
+		public Vector3 velocity;
+		public float mass = 1;
+		public bool isKinematic;
 	}
 
 	public class Material : Object
 	{
 		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-		public Color color = Color.white;
 		public void SetFloat(string property, float value) { floats[property] = value; }
 		public float GetFloat(string property) { return floats.TryGetValue(property, out float v) ? v : 0; }
 	}
 	public class Texture : Object { }
 	public class Texture2D : Texture { }
-	public class Renderer : Component { public bool enabled = true; public Material material = new Material(); }
-	public class ParticleEmitter : Component { public bool emit = true, enabled = true; public float minEmission, maxEmission; }
-	public class Projector : Behaviour { public float farClipPlane = 100; }
+	public class Renderer : Component { public bool enabled = true; }
+	public class ParticleEmitter : Component { public bool emit = true; }
+	public class Projector : Behaviour { }
 	public class GUIText : Behaviour { public string text = ""; }
 
 	public enum LightShadows { None, Hard, Soft }
-	public class Light : Behaviour { public float intensity = 1, range = 10; public LightShadows shadows; public Color color = Color.white; }
+	public class Light : Behaviour { public LightShadows shadows; }
 
 	public class Camera : Behaviour
 	{
-		public float depth, fieldOfView = 60, farClipPlane = 1000;
 		public float[] layerCullDistances = new float[32];
 		/// <summary>The first enabled camera on an active object tagged "MainCamera".</summary>
 		public static Camera main
@@ -341,18 +299,13 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool mute, loop, playOnAwake = true, isPlaying;
+		public bool mute, isPlaying;
 		public float volume = 1, pitch = 1;
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 		public void Pause() { isPlaying = false; }
-		public void PlayOneShot(AudioClip c) { }
 	}
-	public class AudioListener : Behaviour
-	{
-		public static float volume = 1;
-		public static bool pause;
-	}
+	public class AudioListener : Behaviour { }
 
 	public struct Ray { public Vector3 origin, direction; }
 	public struct RaycastHit { public Transform transform; public Collider collider; public Vector3 point; }
@@ -362,8 +315,6 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hit) { hit = new RaycastHit(); return false; }
 		public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray, out hit); }
 	}
-
-	public static class QualitySettings { public static int shadowDistance = 40; }
 
 	/// <summary>The Android bridge: records the calls it is given.</summary>
 	public class AndroidJavaObject

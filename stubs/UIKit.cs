@@ -5,9 +5,8 @@
 using UnityEngine;
 
 public class UIPanel : Behaviour { public float alpha = 1; }
-public class UIWidget : Behaviour { public Color color = Color.white; }
-public class UILabel : UIWidget { public string text = ""; }
-public class UISprite : UIWidget { public string spriteName = ""; public float fillAmount = 1; }
+public class UILabel : Behaviour { public string text = ""; }
+public class UISprite : Behaviour { public string spriteName = ""; }
 public class UIAnchor : Behaviour { public Vector2 relativeOffset; }
 public class UISlider : Behaviour { public float sliderValue; }
 public class UIDragPanelContents : Behaviour { }
