@@ -28,26 +28,22 @@ namespace UnityEngine
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override string ToString() { return name; }
 
-		public static void Destroy(Object o) { Destroy(o, 0); }
-		public static void Destroy(Object o, float t)
+		public static void Destroy(Object o)
 		{
-			if (!o) return;
-			if (t > 0) { Engine.Delay(t, () => Destroy(o)); return; }
 			if (o is GameObject go) go.DestroyTree();
-			else if (o is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); }
+			else if (o is Component c && c) { c.destroyed = true; c.gameObject.components.Remove(c); }
 		}
 		public static void DontDestroyOnLoad(Object o)
 		{
 			GameObject go = o as GameObject ?? ((Component)o).gameObject;
 			go.transform.root.gameObject.keep = true;
 		}
-		public static Object Instantiate(Object original) { return Instantiate(original, null, null); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original, (Vector3?)position, rotation); }
-		static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject copy = Engine.Clone(original as GameObject ?? ((Component)original).gameObject);
 			copy.name = original.name + "(Clone)";
-			if (position.HasValue) { copy.transform.position = position.Value; copy.transform.rotation = rotation.Value; }
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			Engine.Awaken(copy.GetComponentsInChildren<Component>(true));
 			return original is Component oc ? copy.GetComponent(oc.GetType()) : copy;
 		}
@@ -186,7 +182,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string method, object value = null) { return Engine.Call(this, method, value) as Coroutine; }
-		public void Invoke(string method, float time) { Engine.Delay(time, () => { if (this) Engine.Call(this, method, null); }); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -268,19 +263,6 @@ namespace UnityEngine
 			}
 		}
 		static IEnumerator WaitFor(Coroutine other) { while (!other.done) yield return null; }
-
-		internal static void Delay(float seconds, Action action)
-		{
-			if (!delayHost)
-			{
-				var go = new GameObject("~delays") { keep = true };
-				go.SetActive(false);
-				delayHost = go.AddComponent<MonoBehaviour>();
-			}
-			StartCoroutine(delayHost, After(seconds, action));
-		}
-		static MonoBehaviour delayHost;
-		static IEnumerator After(float seconds, Action action) { yield return new WaitForSeconds(seconds); action(); }
 
 		/// <summary>Runs Main and Awake on new components at once, and queues their Start.</summary>
 		internal static void Awaken(IEnumerable<Component> components)
