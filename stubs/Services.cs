@@ -25,8 +25,7 @@ public static class Unibiller
 
 public static class GiftizBinding
 {
-	public static readonly List<string> Missions = new List<string>();
-	public static void missionComplete() { Missions.Add("complete"); Debug.Log("rewards: mission complete"); }
+	public static void missionComplete() { Debug.Log("rewards: mission complete"); }
 }
 
 namespace ZenreRaSDK
