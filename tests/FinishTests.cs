@@ -95,6 +95,17 @@ public class FinishTests
 	}
 
 	[Fact]
+	public void AWreckedCarInADuelKeepsItsTime()
+	{
+		var game = RaceTests.Race("1vs1", 18);
+		for (int i = 0; i < 20; i++) game.Run("move Player Chek1", "move Player Wall");
+		Assert.False(Status.isAlive);
+		Assert.True(Level.timePlayer < Level.timeLimit);
+		game.Run("wait 2");
+		Assert.Equal("Challenge failed", Text("LabelResult"));
+	}
+
+	[Fact]
 	public void PropsFallFreezeAndMoveWhileACarTouchesThem()
 	{
 		var game = RaceTests.Race("timeTrial", 1);
@@ -110,7 +121,9 @@ public class FinishTests
 	[Fact]
 	public void PauseStopsTimeAndSoundAndResumeRestoresThem()
 	{
-		var game = RaceTests.Race("1vs1", 18).Run("click ButtonPause", "wait 0.2");
+		var game = RaceTests.Race("1vs1", 1);
+		Assert.False(Clickable("ButtonResume"));
+		game.Run("wait 17", "click ButtonPause", "wait 0.2");
 		Assert.True(Open("PanelPause"));
 		Assert.False(Open("PanelHud"));
 		Assert.False(Get<CamSmoothFollow>("camChase").enabled);

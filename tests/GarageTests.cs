@@ -99,13 +99,29 @@ public class GarageTests
 	}
 
 	[Fact]
-	public void NetworkingOpensAloneAndASecondClickStepsBack()
+	public void NetworkingOpensAloneAndASecondClickBringsTheCarBack()
 	{
 		var game = new TestGame("selectCar").Run("click ButtonNetworking");
 		Assert.True(Open("PanelNetworking"));
 		Assert.False(Open("PanelCars"));
-		game.Run("click ButtonNetworking", "wait 0.5");
-		Assert.Equal("mainMenu", Application.loadedLevelName);
+		game.Run("click ButtonNetworking", "wait 1");
+		Assert.Equal("selectCar", Application.loadedLevelName);
+		Assert.False(Open("PanelNetworking"));
+		Assert.True(Open("PanelCars"));
+		Assert.True(Open("PanelHeader"));
+		Assert.Equal("500 Albarth", Text("CarName"));
+	}
+
+	[Fact]
+	public void TheRaceTakesTheOwnedCarTheGarageShows()
+	{
+		var game = new TestGame();
+		PlayerPrefs.SetInt("coins", 10);
+		game.Run("load selectCar", "click ButtonArrowRight", "wait 0.2", "click BotonBuyCar", "click ButtonBuySure", "wait 1");
+		game.Run("click ButtonArrowRight", "wait 0.2");
+		Assert.Equal("MiniCooper", PlayerPrefs.GetString("selectedCar"));
+		game.Run("click ButtonArrowLeft", "click ButtonArrowLeft", "wait 0.2", "click BotonGoRaceCar", "wait 0.2", "click ButtonLevel1", "click ButtonRace", "wait 1");
+		Assert.Equal(8, Get<CarControl>("Player").motorMax, 3);
 	}
 
 	[Fact]

@@ -117,10 +117,14 @@ public class RaceTests
 		Assert.True(Get<AudioSource>("NitroSound").isPlaying);
 		game.Run("wait 9");
 		Assert.True(Status.nitro < 2);
-		game.Run("release ButtonNitro", "wait 2");
+		float nitro = Status.nitro;
+		game.Run("wait 1");
+		Assert.False(Status.isBoosting);
+		Assert.Equal(nitro + 10, Status.nitro, 0);
+		game.Run("release ButtonNitro", "wait 1");
 		Assert.False(Status.isBoosting);
 		Assert.Equal(8, Car.motorMax, 3);
-		Assert.Equal(21, Status.nitro, 0);
+		Assert.Equal(nitro + 20, Status.nitro, 0);
 		game.Run("hold N", "wait 0.5");
 		Assert.True(Status.isBoosting);
 		game.Run("up N");

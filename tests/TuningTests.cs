@@ -35,6 +35,8 @@ public class TuningTests
 		game.Run("click ButtonGetPistons");
 		Assert.True(Open("PanelItems"));
 		Assert.Equal("PISTONS", Get<UISprite>("SpriteItem").spriteName);
+		Assert.False(Open("PanelStage1"));
+		Assert.False(Open("PanelStage3"));
 		game.Run("click ButtonBuyStage2", "click ButtonBuyTunningSure", "wait 0.3");
 		Assert.Equal(1, PlayerPrefs.GetInt("500abarthPistons"));
 		game.Run("key Escape", "click 2Turbo", "click ButtonBuyStage2");

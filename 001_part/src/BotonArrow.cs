@@ -17,6 +17,12 @@ public class BotonArrow : MonoBehaviour
 	{
 		int index = System.Array.IndexOf(cars, selectCarCamera.selectedCar);
 		selectCarCamera.selectedCar = cars[(index + step + cars.Length) % cars.Length];
+		// An owned car, the only kind that shows Go race, becomes the one the race loads.
+		if (PlayerPrefs.GetString(selectCarCamera.selectedCar + "Owned") == "yes")
+		{
+			PlayerPrefs.SetString("selectedCar", selectCarCamera.selectedCar);
+			PlayerPrefs.Save();
+		}
 		StartCoroutine(carsData.Refresh());
 	}
 

@@ -18,6 +18,9 @@ public class BotonBuyTunning : MonoBehaviour
 	public virtual void OnClick()
 	{
 		panelsManager.ClosePanelItems();
+		panelsManager.ClosePanelStage1();
+		panelsManager.ClosePanelStage2();
+		panelsManager.ClosePanelStage3();
 		if (locked == "ok")
 		{
 			botonBuyConfirmTunning.selectedCar = selectedCar;

@@ -18,6 +18,7 @@ public class PanelsManagerInGame : MonoBehaviour
 	public UIPanel panelNoNitro;
 	public BoxCollider acelerador;
 	public BoxCollider buttonPause;
+	public BoxCollider buttonResume;
 	/// <summary>
 	/// How long the gap and no-nitro notices stay on screen.
 	/// </summary>
@@ -38,11 +39,13 @@ public class PanelsManagerInGame : MonoBehaviour
 	public virtual void OpenPanelPause()
 	{
 		panelPause.enabled = true;
+		buttonResume.enabled = true;
 	}
 
 	public virtual void ClosePanelPause()
 	{
 		panelPause.enabled = false;
+		buttonResume.enabled = false;
 	}
 
 	public virtual void ClosePanelSelectDir()
@@ -110,5 +113,6 @@ public class PanelsManagerInGame : MonoBehaviour
 		panelNoNitro = (UIPanel)GameObject.Find("PanelNoNitro").GetComponent(typeof(UIPanel));
 		acelerador = (BoxCollider)GameObject.Find("acelerador").GetComponent(typeof(BoxCollider));
 		buttonPause = (BoxCollider)GameObject.Find("ButtonPause").GetComponent(typeof(BoxCollider));
+		buttonResume = (BoxCollider)GameObject.Find("ButtonResume").GetComponent(typeof(BoxCollider));
 	}
 }

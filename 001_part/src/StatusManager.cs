@@ -62,7 +62,8 @@ public class StatusManager : MonoBehaviour
 		carControl.motorInput = 0;
 		levelManager.acelerador.enabled = false;
 		levelManager.position = 2;
-		levelManager.timePlayer = Mathf.Max(levelManager.timePlayer, levelManager.timeLimit + 1);
+		if (levelManager.raceType == "timeTrial")
+			levelManager.timePlayer = Mathf.Max(levelManager.timePlayer, levelManager.timeLimit + 1);
 		yield return StartCoroutine(finishManager.Finish());
 	}
 

@@ -164,10 +164,16 @@ public class botonBackGarage : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The back step that other garage buttons take: the same as a click.
+	/// The back step that other garage buttons take after closing their own panel: the car view
+	/// comes back, as after the sure or not-enough dialogs, and the garage is never left.
 	/// </summary>
 	public virtual void Back () {
-		OnClick();
+		StartCoroutine(carsData.Refresh());
+		panelsManager.OpenPanelPrice();
+		panelsManager.OpenPanelCars();
+		panelsManager.OpenPanel();
+		panelsManager.OpenPanelHeader();
+		botonBuyConfirm.Refresh();
 	}
 	
 	/// <summary>

@@ -4,6 +4,10 @@ using UnityEngine;
 public class botonNitro : MonoBehaviour
 {
 	public bool estadoNitro;
+	/// <summary>
+	/// Set when the tank runs out under the button; its boost stays off until it is pressed again.
+	/// </summary>
+	public bool nitroAgotado;
 	public StatusManager statusManager;
 	public PanelsManagerInGame panelsManagerInGame;
 
@@ -12,10 +16,13 @@ public class botonNitro : MonoBehaviour
 		var Verdadero = true;
 		// Boost needs the button on, more than 1 unit of nitro and nitro installed.
 		// With the button off the boost is left to the N key (NitroOn).
-		if(((estadoNitro == Verdadero) && (!(statusManager.nitro <= 1))) && (statusManager.isNitroInstalled == Verdadero))
+		if(((estadoNitro == Verdadero) && !nitroAgotado && (!(statusManager.nitro <= 1))) && (statusManager.isNitroInstalled == Verdadero))
 			statusManager.isBoosting = true;
 		else if(estadoNitro == Verdadero)
+		{
 			statusManager.isBoosting = false;
+			nitroAgotado = statusManager.isNitroInstalled;
+		}
 		// While the button stays on without nitro installed, a new coroutine starts every frame.
 		if((estadoNitro == Verdadero) && !statusManager.isNitroInstalled)
 			StartCoroutine(panelsManagerInGame.OpenPanelNoNitro());
@@ -28,7 +35,10 @@ public class botonNitro : MonoBehaviour
 	{
 		// Presses toggle, so boosting continues until pressed again or nitro runs out.
 		if(!estadoNitro)
+		{
 			estadoNitro = true;
+			nitroAgotado = false;
+		}
 		else
 		{
 			estadoNitro = false;
