@@ -40,7 +40,14 @@ public class Commands
 				case "hold": Input.Press(Key(name)); Engine.Frame(); Done("holding " + name); break;
 				case "up": Input.Release(Key(name)); Engine.Frame(); Done("released " + name); break;
 				case "axis": Input.Axes[name] = float.Parse(rest, CultureInfo.InvariantCulture); Engine.Frame(); Done("axis " + name + " = " + rest); break;
-				case "select": Find(name)?.GetComponent<UIPopupList>().selection = rest; Frames(0.2f); Done("selected " + rest); break;
+				case "select":
+					GameObject list = Find(name);
+					if (list == null) break;
+					if (!(list.GetComponent<UIPopupList>() is UIPopupList popup)) { output.WriteLine("error: " + name + " has no popup list"); break; }
+					popup.selection = rest;
+					Frames(0.2f);
+					Done("selected " + rest);
+					break;
 				case "type":
 					UIInput input = Find(name)?.GetComponent<UIInput>();
 					if (input == null) break;
@@ -113,7 +120,13 @@ public class Commands
 			foreach (UILabel label in go.GetComponents<UILabel>().Where(l => l.enabled)) output.WriteLine("  label " + go.name + ": " + label.text);
 			foreach (UISprite sprite in go.GetComponents<UISprite>().Where(s => s.enabled)) output.WriteLine("  sprite " + go.name + ": " + sprite.spriteName);
 			foreach (UISlider bar in go.GetComponents<UISlider>()) output.WriteLine("  bar " + go.name + ": " + bar.sliderValue.ToString("0.00", CultureInfo.InvariantCulture));
+			foreach (UIAnchor anchor in go.GetComponents<UIAnchor>())
+				output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  anchor {0}: {1:0.##}, {2:0.##}", go.name, anchor.relativeOffset.x, anchor.relativeOffset.y));
+			foreach (GUIText text in go.GetComponents<GUIText>().Where(t => t.enabled)) output.WriteLine("  text " + go.name + ": " + text.text);
 		}
+		List("sounds", live.SelectMany(g => g.GetComponents<AudioSource>().Where(a => a.isPlaying).Select(a => g.name + (a.mute || a.volume == 0 ? " (muted)" : ""))));
+		List("on", live.Where(g => g.GetComponents<Light>().Any(l => l.enabled) || g.GetComponents<Renderer>().Any(r => r.enabled)
+			|| g.GetComponents<Projector>().Any(p => p.enabled) || g.GetComponents<ParticleEmitter>().Any(p => p.emit)).Select(g => g.name));
 		if (GameObject.Find("Player")?.GetComponent<CarControl>() is CarControl car)
 			output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  player: motor {0:0.##} steer {1:0.##} handbrake {2:0.##} motorMax {3:0.##} at {4}",
 				car.motorInput, car.steerInput, car.handbrakeInput, car.motorMax, car.transform.position));
@@ -125,6 +138,14 @@ public class Commands
 		}
 		output.WriteLine("  cameras: " + string.Join(", ", live.Where(g => g.GetComponent<Camera>() is Camera c && c.enabled).Select(g => g.name)));
 		foreach (string drawn in GUI.Drawn) output.WriteLine("  gui: " + drawn);
+		if (GameObject.Find("ZenreRaSDK_MANAGER")?.GetComponent<ZenreRaSDK.ZenreRaManager>() is ZenreRaSDK.ZenreRaManager ads)
+			output.WriteLine("  ads: product " + ads.productID + ", camera " + (ads.cam ? ads.cam.name : "none") + ", screens " + string.Join(", ", ads.screens.Where(s => s).Select(s => s.name)));
+	}
+
+	/// <summary>One line of names, left out when there are none.</summary>
+	void List(string what, IEnumerable<string> names)
+	{
+		if (names.Any()) output.WriteLine("  " + what + ": " + string.Join(", ", names));
 	}
 
 	static bool IsButtonPart(GameObject go)

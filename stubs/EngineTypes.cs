@@ -74,7 +74,8 @@ namespace UnityEngine
 	public static class Random
 	{
 		static readonly System.Random source = new System.Random();
-		public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
+		/// <summary>Bounds given the wrong way round are swapped.</summary>
+		public static int Range(int min, int max) { return max == min ? min : source.Next(Math.Min(min, max), Math.Max(min, max)); }
 		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 	}
 

@@ -72,7 +72,7 @@ public class FinishTests
 	{
 		var game = RaceTests.Race("timeTrial", 9).Run("move Player Chek1");
 		Assert.Equal(100, Status.health);
-		float motor = Status.motorMaxActual, brake = Get<CarControl>("Player").brakeForceFactor;
+		float motor = Status.motorMaxActual, brake = Get<CarControl>("Player").brakeForceFactor, camera = At("camChase").x;
 		game.Run("move Player Wall");
 		Assert.Equal(95, Status.health);
 		Assert.Equal(motor * 0.93f, Status.motorMaxActual, 3);
@@ -80,6 +80,8 @@ public class FinishTests
 		Assert.True(Get<ApplyDamage>("DamageTrigger").isShaking);
 		game.Run("wait 1.5");
 		Assert.False(Get<ApplyDamage>("DamageTrigger").isShaking);
+		// Each step of the shake moves the camera by -1 or 0.
+		Assert.InRange(At("camChase").x - camera, -70, -5);
 		for (int i = 0; i < 10; i++) game.Run("move Player Chek1", "move Player Wall");
 		Assert.True(Get<ParticleEmitter>("smoke").emit);
 		Assert.False(Get<ParticleEmitter>("InnerCore").emit);
