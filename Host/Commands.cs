@@ -124,8 +124,8 @@ public class Commands
 				output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  anchor {0}: {1:0.##}, {2:0.##}", go.name, anchor.relativeOffset.x, anchor.relativeOffset.y));
 			foreach (GUIText text in go.GetComponents<GUIText>().Where(t => t.enabled)) output.WriteLine("  text " + go.name + ": " + text.text);
 		}
-		List("sounds", live.SelectMany(g => g.GetComponents<AudioSource>().Where(a => a.isPlaying).Select(a => g.name + (a.mute || a.volume == 0 ? " (muted)" : ""))));
-		List("on", live.Where(g => g.GetComponents<Light>().Any(l => l.enabled) || g.GetComponents<Renderer>().Any(r => r.enabled)
+		WriteNames("sounds", live.SelectMany(g => g.GetComponents<AudioSource>().Where(a => a.isPlaying).Select(a => g.name + (a.mute || a.volume == 0 ? " (muted)" : ""))));
+		WriteNames("on", live.Where(g => g.GetComponents<Light>().Any(l => l.enabled) || g.GetComponents<Renderer>().Any(r => r.enabled)
 			|| g.GetComponents<Projector>().Any(p => p.enabled) || g.GetComponents<ParticleEmitter>().Any(p => p.emit)).Select(g => g.name));
 		if (GameObject.Find("Player")?.GetComponent<CarControl>() is CarControl car)
 			output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  player: motor {0:0.##} steer {1:0.##} handbrake {2:0.##} motorMax {3:0.##} at {4}",
@@ -143,7 +143,7 @@ public class Commands
 	}
 
 	/// <summary>One line of names, left out when there are none.</summary>
-	void List(string what, IEnumerable<string> names)
+	void WriteNames(string what, IEnumerable<string> names)
 	{
 		if (names.Any()) output.WriteLine("  " + what + ": " + string.Join(", ", names));
 	}
