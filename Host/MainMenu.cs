@@ -31,7 +31,7 @@ public static partial class Scenes
 		Panel("PanelWhite");
 
 		Transform buttons = Panel("PanelButtons").transform;
-		Button("ButtonGoRace", buttons, "Go race", typeof(BotonGoRace));
+		Button("ButtonGoRace", buttons, "Go race", typeof(BotonGoRace)).Add<UIAnchor>(a => a.relativeOffset = new Vector2(-0.23f, 0.16f));
 		Button<BotonGarage>("ButtonGarage", buttons, "Garage", b => b.scene = "selectCar");
 		Button("ButtonMultiplayer", buttons, "Multiplayer", typeof(BotonMultiplayer));
 		Button("ButtonCredits", buttons, "Credits", typeof(BotonCredits));

@@ -47,6 +47,9 @@ public class BootMenuTests
 		Assert.Equal("56", Text("QtyXp"));
 		Assert.True(Get<UISprite>("miniBMW135i").enabled);
 		Assert.False(Get<UISprite>("mini500abarth").enabled);
+		Get<MainMenuControlx>("Camera").outButtons = true;
+		game.Run("wait 0.5");
+		Assert.True(Get<UIAnchor>("ButtonGoRace").relativeOffset.x < -0.24f);
 	}
 
 	[Fact]
@@ -118,6 +121,8 @@ public class BootMenuTests
 	{
 		var game = new TestGame("mainMenu").Run("load selectCar");
 		Assert.NotNull(GameObject.Find("CatoLoop"));
+		game.Run("load mainMenu");
+		Assert.Single(Object.FindObjectsOfType(typeof(musicPLay)));
 		ChallengeTests.SaveChallenge("timeTrial");
 		game.Run("load pruebaterreno3ds");
 		Assert.Null(GameObject.Find("CatoLoop"));

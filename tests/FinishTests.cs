@@ -44,7 +44,7 @@ public class FinishTests
 		Assert.Equal("POS 2nd", Text("LabelPos"));
 		Assert.Equal(2, Level.position);
 		Assert.True(Open("PanelDiff"));
-		Assert.StartsWith("+00:00", Text("LabelDiff"));
+		Assert.Equal("+00:00:80", Text("LabelDiff"));
 		game.Run("move Player Chek2", "wait 0.5", "move \"AI Driver\" Chek2");
 		Assert.Equal("POS 1st", Text("LabelPos"));
 		Assert.StartsWith("-00:", Text("LabelDiff"));
@@ -60,6 +60,8 @@ public class FinishTests
 		Get<Rigidbody>("Player").velocity = Vector3.zero;
 		game.Run("wait 2.5");
 		Assert.Equal(At("spawnpoint1"), At("Player"));
+		game.Run("move Player SpawnPoint", "wait 0.5");
+		Assert.Equal(At("SpawnPoint"), At("Player"));
 		Get<Rigidbody>("Player").velocity = new Vector3(5, 0, 0);
 		game.Run("move Player BridgeTrigger", "wait 1");
 		Assert.Equal(At("BridgeTrigger"), At("Player"));
@@ -72,7 +74,8 @@ public class FinishTests
 	{
 		var game = RaceTests.Race("timeTrial", 9).Run("move Player Chek1");
 		Assert.Equal(100, Status.health);
-		float motor = Status.motorMaxActual, brake = Get<CarControl>("Player").brakeForceFactor, camera = At("camChase").x;
+		float motor = Status.motorMaxActual, brake = Get<CarControl>("Player").brakeForceFactor;
+		Vector3 camera = At("camChase");
 		game.Run("move Player Wall");
 		Assert.Equal(95, Status.health);
 		Assert.Equal(motor * 0.93f, Status.motorMaxActual, 3);
@@ -80,8 +83,7 @@ public class FinishTests
 		Assert.True(Get<ApplyDamage>("DamageTrigger").isShaking);
 		game.Run("wait 1.5");
 		Assert.False(Get<ApplyDamage>("DamageTrigger").isShaking);
-		// Each step of the shake moves the camera by -1 or 0.
-		Assert.InRange(At("camChase").x - camera, -70, -5);
+		Assert.NotEqual(camera, At("camChase"));
 		for (int i = 0; i < 10; i++) game.Run("move Player Chek1", "move Player Wall");
 		Assert.True(Get<ParticleEmitter>("smoke").emit);
 		Assert.False(Get<ParticleEmitter>("InnerCore").emit);

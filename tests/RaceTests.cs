@@ -86,6 +86,8 @@ public class RaceTests
 		game.Run("axis Vertical 0.5");
 		Assert.Equal(0.5f, Car.motorInput);
 		Assert.Equal(1.3f, Get<AudioSource>("MotorIdle").pitch, 3);
+		game.Run("axis Vertical -0.5");
+		Assert.Equal(1.3f, Get<AudioSource>("MotorIdle").pitch, 3);
 		game.Run("axis Vertical 0", "click shiftGear", "press acelerador");
 		Assert.Equal(-1, Car.motorInput);
 		Assert.True(Get<LightsControl>("Player").reverseLightR.enabled);
@@ -142,9 +144,13 @@ public class RaceTests
 	[Fact]
 	public void WithoutNitroTheButtonShowsTheNotice()
 	{
-		Race("timeTrial", 9).Run("press ButtonNitro");
+		var game = Race("timeTrial", 9).Run("press ButtonNitro");
 		Assert.False(Status.isBoosting);
 		Assert.True(Open("PanelNoNitro"));
+		game.Run("wait 3");
+		Assert.True(Open("PanelNoNitro"));
+		game.Run("release ButtonNitro", "wait 2.5");
+		Assert.False(Open("PanelNoNitro"));
 	}
 
 	[Fact]

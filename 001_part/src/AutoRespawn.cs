@@ -25,8 +25,12 @@ public class AutoRespawn : MonoBehaviour
 		}
 		
 		// Respawn needs 2 s at under 0.2 units per second, and only after the player's first lap
-		// time is positive.
-		if (timer1 > 2 && checkTrigger.timeLap1Player > 0) StartCoroutine(Respawn());		
+		// time is positive; each respawn starts the count again.
+		if (timer1 > 2 && checkTrigger.timeLap1Player > 0)
+		{
+			timer1 = 0;
+			StartCoroutine(Respawn());
+		}
 	}
 	
 	public virtual IEnumerator Respawn ()

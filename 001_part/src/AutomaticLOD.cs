@@ -39,6 +39,7 @@ public class AutomaticLOD : MonoBehaviour
 		camera3.layerCullDistances = distances;
 		
 		distances2[17] = distancia2;
+		distances2[15] = distancia;
 		camera1.layerCullDistances = distances2;
 		camera2.layerCullDistances = distances2;
 		camera3.layerCullDistances = distances2;

@@ -46,11 +46,10 @@ public class CamaraManager : MonoBehaviour
 		// Shake only while a hit is active, health is above 10 and the pause panel is closed.
 		bool isShaking = true;
 		
-		// Each step adds a whole-number offset on every axis, so the shake moves camChase's
-		// transform directly.
-		int shakeAmountX = Random.Range(1, -1);
-		int shakeAmountY = Random.Range(1, -1);
-		int shakeAmountZ = Random.Range(1, -1);
+		// Each step adds -1, 0 or 1 on every axis, so the shake moves camChase's transform directly.
+		int shakeAmountX = Random.Range(-1, 2);
+		int shakeAmountY = Random.Range(-1, 2);
+		int shakeAmountZ = Random.Range(-1, 2);
 		
 		if(applyDamage.isShaking == isShaking && statusManager.health > 10 && !panelsManagerInGame.panelPause.enabled)
 		camCrashShake.position = camCrashShake.position + new Vector3(shakeAmountX, shakeAmountY, shakeAmountZ);

@@ -193,7 +193,7 @@ public class CarsDataBackup : MonoBehaviour {
 		
 		brakesPPFiesta = PlayerPrefs.GetInt("FiestaBrakes");
 		if(brakesPPFiesta == 1) brakeFiesta *= 1.3f;
-		else if(brakesPPFiesta == 2) brakeFiesta *= 2.9f;
+		else if(brakesPPFiesta == 2) brakeFiesta *= 1.7f;
 
 	}
 	/// <summary>

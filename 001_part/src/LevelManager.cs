@@ -142,16 +142,15 @@ public class LevelManager : MonoBehaviour
 		{
 			timeRival += Time.deltaTime;
 		}
-		// For 83.456 s: minutes 1, seconds 23, and the third field is (83456 mod 100) = 56, taken
-		// from the milliseconds.
+		// For 83.456 s: minutes 1, seconds 23, and the third field is the hundredths, 45.
 		minutes = (int)(timePlayer % 3600 / 60);
 		seconds = (int)(timePlayer % 3600 % 60);
-		fraction = (int)(timePlayer * 1000 % 100);
+		fraction = (int)(timePlayer * 100 % 100);
 		timeString = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
 		// The difference is split the same way, so a negative difference gives negative fields.
 		minutesDiff = (int)(timeDifference % 3600 / 60);
 		secondsDiff = (int)(timeDifference % 3600 % 60);
-		fractionDiff = (int)(timeDifference * 1000 % 100);
+		fractionDiff = (int)(timeDifference * 100 % 100);
 		timeDifferenceString = string.Format("{0:00}:{1:00}:{2:00}", minutesDiff, secondsDiff, fractionDiff);
 	}
 

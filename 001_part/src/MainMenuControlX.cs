@@ -236,6 +236,7 @@ public class MainMenuControlx : MonoBehaviour
 		panelWhite = (UIPanel)GameObject.Find("PanelWhite").GetComponent(typeof(UIPanel));
 		uIAnchorTop = (UIAnchor)GameObject.Find("HeaderTop").GetComponent(typeof(UIAnchor));
 		uIAnchorBottom = (UIAnchor)GameObject.Find("HeaderBottom").GetComponent(typeof(UIAnchor));
+		uIAnchorGoRace = (UIAnchor)GameObject.Find("ButtonGoRace").GetComponent(typeof(UIAnchor));
 		luz = (Light)GameObject.Find("Directional light").GetComponent(typeof(Light));
 		qtyCoins = (UILabel)GameObject.Find("QtyCoins").GetComponent(typeof(UILabel));
 		qtyXp = (UILabel)GameObject.Find("QtyXp").GetComponent(typeof(UILabel));

@@ -4,12 +4,14 @@ using UnityEngine;
 public class MuteSound : MonoBehaviour
    {
     public AudioSource[] audioSources;
+    public float[] volumes;
     public CarSound carSound;
 
     public void Start ()
        {
         // The list is taken once, so audio sources created later are not muted or restored.
         audioSources = GameObject.FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+        volumes = System.Array.ConvertAll(audioSources, a => a.volume);
 	   }
 
     public void Mute ()
@@ -26,7 +28,7 @@ public class MuteSound : MonoBehaviour
        {
         foreach (AudioSource audioSource  in  audioSources)    	
        	   {
-       	   audioSource.volume = 1;
+       	   audioSource.volume = volumes[System.Array.IndexOf(audioSources, audioSource)];
 	       carSound.enabled = true;
 	       }	               	
        }	

@@ -23,8 +23,8 @@ public class botonNitro : MonoBehaviour
 			statusManager.isBoosting = false;
 			nitroAgotado = statusManager.isNitroInstalled;
 		}
-		// While the button stays on without nitro installed, a new coroutine starts every frame.
-		if((estadoNitro == Verdadero) && !statusManager.isNitroInstalled)
+		// While the button stays on without nitro installed, the notice is reopened once it closes.
+		if((estadoNitro == Verdadero) && !statusManager.isNitroInstalled && !panelsManagerInGame.panelNoNitro.enabled)
 			StartCoroutine(panelsManagerInGame.OpenPanelNoNitro());
 		// Any nitro at or below 1 cancels boosting even if it was set above.
 		if(!(statusManager.nitro > 1))

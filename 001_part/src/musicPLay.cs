@@ -8,10 +8,18 @@ public class musicPLay : MonoBehaviour
 	// y en la escena del juego, cuando salga de una partida la música siga incambiable a donde se encuentra
 	
 
+	static musicPLay kept;
+
 	public void Awake ()
 	{
-		// Keeps the music object alive across scene loads; each scene that contains another copy
-		// adds a further player.
+		// Keeps the music object alive across scene loads; a scene loaded again with its own copy
+		// drops that copy, so one player plays on.
+		if (kept)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		kept = this;
 		DontDestroyOnLoad(gameObject);
 	}
 	

@@ -32,8 +32,7 @@ public class smokeController : MonoBehaviour
 		{
 			fireIn.particleEmitter.emit = true;
 			fireOut.particleEmitter.emit = true;
-			// The fire light stays off in both branches; only the particles show the fire.
-			fireLight.enabled = false;
+			fireLight.enabled = true;
 		}
 		else
 		{
