@@ -75,8 +75,7 @@ namespace UnityEngine
 	public static class Random
 	{
 		static readonly System.Random source = new System.Random();
-		/// <summary>Bounds given the wrong way round are swapped.</summary>
-		public static int Range(int min, int max) { return max == min ? min : source.Next(Math.Min(min, max), Math.Max(min, max)); }
+		public static int Range(int min, int max) { return source.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 	}
 
