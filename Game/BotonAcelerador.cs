@@ -20,14 +20,13 @@ public class BotonAcelerador : MonoBehaviour
 	
 	public virtual void OnPress()
 	{
-		bool isReverse = true;
 		
 		// A press while idle drives forward, or backward with reverse selected; a press while
 		// driving stops.
 		if (estadoAcelerador == 0 && palancaCambio.isReverse == false){
 		estadoAcelerador = 1;
 		}
-		else if (estadoAcelerador == 0 && palancaCambio.isReverse == isReverse){
+		else if (estadoAcelerador == 0 && palancaCambio.isReverse){
 		estadoAcelerador = -1;
 		}
 		else{

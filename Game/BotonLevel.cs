@@ -21,7 +21,6 @@ public class BotonLevel : MonoBehaviour {
 	/// unlocked until the scene reloads, even if the level status turns false again.
 	/// </summary>
 	public void FixedUpdate () {
-		bool x = true;
 
 		// Nothing is updated while the season panel is hidden. A button keeps whatever look it had
 		// when the panel was last shown.
@@ -41,7 +40,7 @@ public class BotonLevel : MonoBehaviour {
 
 			// Each level N unlocks on levelsControl.level(N-1)Status. Level 25 or higher, or level
 			// 0 or lower, matches no branch and stays locked.
-			if(levelNumber == 2 && levelsControl.level1Status == x){
+			if(levelNumber == 2 && levelsControl.level1Status){
 				
 				
 				botonSprite.spriteName = "LevelButton";
@@ -52,7 +51,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 3 && levelsControl.level2Status == x){
+			if(levelNumber == 3 && levelsControl.level2Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -63,7 +62,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 4 && levelsControl.level3Status == x){
+			if(levelNumber == 4 && levelsControl.level3Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -75,7 +74,7 @@ public class BotonLevel : MonoBehaviour {
 			}
 
 
-			if(levelNumber == 5 && levelsControl.level4Status == x){
+			if(levelNumber == 5 && levelsControl.level4Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -86,7 +85,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 6 && levelsControl.level5Status == x){
+			if(levelNumber == 6 && levelsControl.level5Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -97,7 +96,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 7 && levelsControl.level6Status == x){
+			if(levelNumber == 7 && levelsControl.level6Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -108,7 +107,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 8 && levelsControl.level7Status == x){
+			if(levelNumber == 8 && levelsControl.level7Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -119,7 +118,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 9 && levelsControl.level8Status == x){
+			if(levelNumber == 9 && levelsControl.level8Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -130,7 +129,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 10 && levelsControl.level9Status == x){
+			if(levelNumber == 10 && levelsControl.level9Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -141,7 +140,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 11 && levelsControl.level10Status == x){
+			if(levelNumber == 11 && levelsControl.level10Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -155,7 +154,7 @@ public class BotonLevel : MonoBehaviour {
 
 			// This block repeats the level 11 check above. It runs with the same result, so it
 			// changes nothing.
-			if(levelNumber == 11 && levelsControl.level10Status == x){
+			if(levelNumber == 11 && levelsControl.level10Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -167,7 +166,7 @@ public class BotonLevel : MonoBehaviour {
 			}
 
 
-			if(levelNumber == 12 && levelsControl.level11Status == x){
+			if(levelNumber == 12 && levelsControl.level11Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -179,7 +178,7 @@ public class BotonLevel : MonoBehaviour {
 			}
 
 
-			if(levelNumber == 13 && levelsControl.level12Status == x){
+			if(levelNumber == 13 && levelsControl.level12Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -190,7 +189,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 14 && levelsControl.level13Status == x){
+			if(levelNumber == 14 && levelsControl.level13Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -201,7 +200,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 15 && levelsControl.level14Status == x){
+			if(levelNumber == 15 && levelsControl.level14Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -212,7 +211,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 16 && levelsControl.level15Status == x){
+			if(levelNumber == 16 && levelsControl.level15Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -223,7 +222,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 17 && levelsControl.level16Status == x){
+			if(levelNumber == 17 && levelsControl.level16Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -234,7 +233,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 18 && levelsControl.level17Status == x){
+			if(levelNumber == 18 && levelsControl.level17Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -245,7 +244,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 19 && levelsControl.level18Status == x){
+			if(levelNumber == 19 && levelsControl.level18Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -256,7 +255,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 20 && levelsControl.level19Status == x){
+			if(levelNumber == 20 && levelsControl.level19Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -267,19 +266,7 @@ public class BotonLevel : MonoBehaviour {
 				
 			}
 
-			if(levelNumber == 21 && levelsControl.level20Status == x){
-
-				
-				botonSprite.spriteName = "LevelButton";
-				botonLabel.text = levelNumber.ToString();
-				botonLabel.enabled = true;
-				
-				colliderButton.enabled = true;
-				
-			}
-
-
-			if(levelNumber == 22 && levelsControl.level21Status == x){
+			if(levelNumber == 21 && levelsControl.level20Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -291,7 +278,7 @@ public class BotonLevel : MonoBehaviour {
 			}
 
 
-			if(levelNumber == 23 && levelsControl.level22Status == x){
+			if(levelNumber == 22 && levelsControl.level21Status){
 
 				
 				botonSprite.spriteName = "LevelButton";
@@ -303,7 +290,19 @@ public class BotonLevel : MonoBehaviour {
 			}
 
 
-			if(levelNumber == 24 && levelsControl.level23Status == x){
+			if(levelNumber == 23 && levelsControl.level22Status){
+
+				
+				botonSprite.spriteName = "LevelButton";
+				botonLabel.text = levelNumber.ToString();
+				botonLabel.enabled = true;
+				
+				colliderButton.enabled = true;
+				
+			}
+
+
+			if(levelNumber == 24 && levelsControl.level23Status){
 
 				
 				botonSprite.spriteName = "LevelButton";

@@ -7,9 +7,8 @@ public class BotonQuitSelectCar : MonoBehaviour {
 
 	public void  OnClick () {
 
-		bool x = true;
 
-		if(panelsManager.panelTunning.enabled == x){
+		if(panelsManager.panelTunning.enabled){
 			
 			panelsManager.ClosePanelTunning();
 			panelsManager.OpenPanelQuit();
@@ -17,7 +16,7 @@ public class BotonQuitSelectCar : MonoBehaviour {
 			
 		}
 		
-		else if(panelsManager.panelGetCoins.enabled == x){
+		else if(panelsManager.panelGetCoins.enabled){
 			
 			
 			panelsManager.ClosePanelGetCoins();
@@ -28,7 +27,7 @@ public class BotonQuitSelectCar : MonoBehaviour {
 			
 		}
 		
-		else if(panelsManager.panelNetworking.enabled == x){
+		else if(panelsManager.panelNetworking.enabled){
 			
 	
 			panelsManager.ClosePanelNetworking();
@@ -36,14 +35,14 @@ public class BotonQuitSelectCar : MonoBehaviour {
 
 			
 		}
-		else if(panelsManager.panelGoRace.enabled == x){
+		else if(panelsManager.panelGoRace.enabled){
 			
 			
 			panelsManager.ClosePanelGoRace();
 			panelsManager.OpenPanelQuit();
 			
 		}
-		else if(panelsManager.panelSeasson1.enabled == x){
+		else if(panelsManager.panelSeasson1.enabled){
 			
 			
 			panelsManager.ClosePanelSeassons();
@@ -51,13 +50,13 @@ public class BotonQuitSelectCar : MonoBehaviour {
 			
 		}
 		
-		else if(panelsManager.panelWait.enabled == x){
+		else if(panelsManager.panelWait.enabled){
 			
 	
 			
 		}
 		
-		else if(panelsManager.panelItems.enabled == x){
+		else if(panelsManager.panelItems.enabled){
 			
 			
 			panelsManager.ClosePanelItems();
@@ -70,7 +69,7 @@ public class BotonQuitSelectCar : MonoBehaviour {
 		}
 		
 		
-		else if(panelsManager.panelSureTunning.enabled == x){
+		else if(panelsManager.panelSureTunning.enabled){
 			
 			
 			panelsManager.ClosePanelSureTunning();
@@ -81,7 +80,7 @@ public class BotonQuitSelectCar : MonoBehaviour {
 		
 		
 		
-		else if(panelsManager.panelCredits.enabled == x){
+		else if(panelsManager.panelCredits.enabled){
 			
 			
 			panelsManager.ClosePanelCredits();
@@ -91,7 +90,7 @@ public class BotonQuitSelectCar : MonoBehaviour {
 		}
 		
 		
-		else if(panelsManager.panelNeedStage.enabled == x){
+		else if(panelsManager.panelNeedStage.enabled){
 			
 			
 			panelsManager.ClosePanelNeedStage();
@@ -100,7 +99,7 @@ public class BotonQuitSelectCar : MonoBehaviour {
 			
 		}
 		
-		else if(panelsManager.panelNotPistons.enabled == x){
+		else if(panelsManager.panelNotPistons.enabled){
 			
 			
 			panelsManager.ClosePanelNotPistons();

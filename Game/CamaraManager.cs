@@ -44,14 +44,13 @@ public class CamaraManager : MonoBehaviour
 	{
 	
 		// Shake only while a hit is active, health is above 10 and the pause panel is closed.
-		bool isShaking = true;
 		
 		// Each step adds -1, 0 or 1 on every axis, so the shake moves camChase's transform directly.
 		int shakeAmountX = Random.Range(-1, 2);
 		int shakeAmountY = Random.Range(-1, 2);
 		int shakeAmountZ = Random.Range(-1, 2);
 		
-		if(applyDamage.isShaking == isShaking && statusManager.health > 10 && !panelsManagerInGame.panelPause.enabled)
+		if(applyDamage.isShaking && statusManager.health > 10 && !panelsManagerInGame.panelPause.enabled)
 		camCrashShake.position = camCrashShake.position + new Vector3(shakeAmountX, shakeAmountY, shakeAmountZ);
 	}
 	

@@ -56,8 +56,7 @@ public class CoinsAndXpManager : MonoBehaviour
 	/// </summary>
 	public virtual void CalcularReward()
 	{
-		bool flag = true;
-		if (levelManager.win == flag)
+		if (levelManager.win)
 		{
 			xPRacewin = levelManager.rewardXp;
 			coinsWin = levelManager.rewardCoins;
@@ -67,7 +66,7 @@ public class CoinsAndXpManager : MonoBehaviour
 			xPRacewin = 0;
 			coinsWin = 0;
 		}
-		if (levelManager.newRecordPlayer == flag)
+		if (levelManager.newRecordPlayer)
 		{
 			xPLapRecordLap = 100;
 		}

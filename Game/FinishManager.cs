@@ -125,7 +125,6 @@ public class FinishManager : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Finish()
 	{
-		bool x = true;
 		panelsManagerInGame.ClosePanelTimeOut();
 		autoRespawn.enabled = false;
 		levelManager.isRaceFinish = true;
@@ -185,7 +184,7 @@ public class FinishManager : MonoBehaviour
 		}
 		// Stars are only ever raised, never lowered. Each branch writes a count only if the stored
 		// count is lower. The sprite always shows the stars earned in this race.
-		if (levelManager.win == x)
+		if (levelManager.win)
 			if (!(levelManager.timePlayer > PlayerPrefs.GetFloat("Target3Stars")))
 			{
 				spriteStars.spriteName = "Stars_3";
@@ -226,7 +225,7 @@ public class FinishManager : MonoBehaviour
 		panelsManagerInGame.OpenPanelResults();
 		yield return new WaitForSeconds(0.5f);
 		soundTypewriter.Play();
-		if (levelManager.win == x)
+		if (levelManager.win)
 		{
 			labelResult.text = "Challenge completed";
 			labelResult.enabled = true;
@@ -263,14 +262,14 @@ public class FinishManager : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		soundTypewriter.Play();
 		// The newRecord flags are set only by CalcularLapTimes, which has already run above.
-		if (levelManager.newRecordPlayer == x)
+		if (levelManager.newRecordPlayer)
 		{
 			labelNewRecordPlayer.enabled = true;
 			soundExcellent.Play();
 		}
 		if (levelManager.raceType == "1vs1" || levelManager.raceType == "1vs1Race")
 		{
-			if (levelManager.newRecordRival == x) labelNewRecordRival.enabled = true;
+			if (levelManager.newRecordRival) labelNewRecordRival.enabled = true;
 			labelCurrentRecord.text = "Current record time:   " + trackRecordLap.ToString("#.00") + "s";
 			labelCurrentRecord.enabled = true;
 		}

@@ -160,7 +160,6 @@ public class MainMenuControlx : MonoBehaviour
 	   
 	 public void  FixedUpdate ()
 	 	{
-	 	bool x = true;
 
         // The labels are rewritten every physics step from strings read once in Start, so later
         // coin changes do not show until the scene reloads.
@@ -195,20 +194,20 @@ public class MainMenuControlx : MonoBehaviour
 
         // Setting outButtons reverses the motion and sends each button back to its off-screen
         // value.
-        if(alturaGoRace > -0.78f && outButtons == x)
+        if(alturaGoRace > -0.78f && outButtons)
            {
            alturaGoRace -= 0.5f*Time.deltaTime;
            
 		   uIAnchorGoRace.relativeOffset = new Vector2(alturaGoRace,0.16f);
            }
         
-	 	if(alturaMultiplayer > -0.72f && outButtons == x)
+	 	if(alturaMultiplayer > -0.72f && outButtons)
            alturaMultiplayer -= 0.6f*Time.deltaTime;
 
-	 	if(alturaGarage < 0.72f && outButtons == x)
+	 	if(alturaGarage < 0.72f && outButtons)
            alturaGarage += 0.6f*Time.deltaTime;
 
-	 	if(alturaCredits < 0.78f && outButtons == x)
+	 	if(alturaCredits < 0.78f && outButtons)
            alturaCredits += 0.5f*Time.deltaTime;
 	 	}
 	 	

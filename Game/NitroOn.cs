@@ -7,10 +7,9 @@ public class NitroOn : MonoBehaviour
 		
     	public void Update()
     	    	{
-			bool x = true;
 			
          	// A boost starts only on the key press itself, with nitro above 1 and nitro installed.
-         	if (Input.GetKeyDown(KeyCode.N) && !(statusManager.nitro <= 1) && statusManager.isNitroInstalled == x)
+         	if (Input.GetKeyDown(KeyCode.N) && !(statusManager.nitro <= 1) && statusManager.isNitroInstalled)
 			 	{
             	statusManager.isBoosting = true;	
             	}  

@@ -7,10 +7,9 @@ public class NitroSound : MonoBehaviour
 	
 		public void  Update ()
 			{
-			bool x = true;
 
 			// The isPlaying check stops the clip from restarting every frame during a boost.
-			if(statusManager.isBoosting == x && !this.audio.isPlaying)
+			if(statusManager.isBoosting && !this.audio.isPlaying)
 			   {
         	  	this.audio.Play();
         	  	}

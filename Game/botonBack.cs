@@ -17,29 +17,28 @@ public class botonBack : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool active = true;
         // The whole else-if chain is nested under this key check, so nothing runs on frames
         // without Escape.
         if (Input.GetKeyDown(KeyCode.Escape))
-            if (panelsManagerMainMenu.panelSeasson1.enabled == active)
+            if (panelsManagerMainMenu.panelSeasson1.enabled)
                 StartCoroutine(RetardedLink());
 
-            else if (panelsManagerMainMenu.panelGoRace.enabled == active)
+            else if (panelsManagerMainMenu.panelGoRace.enabled)
             {
                 panelsManagerMainMenu.ClosePanelGoRace();
                 panelsManagerMainMenu.OpenPanelSeassons();
             }
 
-            else if (panelsManagerMainMenu.panelCredits.enabled == active)
+            else if (panelsManagerMainMenu.panelCredits.enabled)
                 StartCoroutine(RetardedLink2());
 
-            else if (panelsManagerMainMenu.panelButtons.enabled == active)
+            else if (panelsManagerMainMenu.panelButtons.enabled)
             {
                 panelsManagerMainMenu.ClosePanelButtons();
                 panelsManagerMainMenu.OpenPanelQuit();
             }
 
-            else if (panelsManagerMainMenu.panelNeedSeasson.enabled == active)
+            else if (panelsManagerMainMenu.panelNeedSeasson.enabled)
             {
                 panelsManagerMainMenu.ClosePanelNeedSeasson();
                 panelsManagerMainMenu.OpenPanelSeassons();
@@ -52,23 +51,22 @@ public class botonBack : MonoBehaviour
     /// </summary>
     public virtual void OnClick()
     {
-        bool active = true;
-        if (panelsManagerMainMenu.panelSeasson1.enabled == active)
+        if (panelsManagerMainMenu.panelSeasson1.enabled)
             StartCoroutine(RetardedLink());
 
-        else if (panelsManagerMainMenu.panelGoRace.enabled == active)
+        else if (panelsManagerMainMenu.panelGoRace.enabled)
         {
             panelsManagerMainMenu.ClosePanelGoRace();
             panelsManagerMainMenu.OpenPanelSeassons();
         }
 
-        else if (panelsManagerMainMenu.panelNeedSeasson.enabled == active)
+        else if (panelsManagerMainMenu.panelNeedSeasson.enabled)
         {
             panelsManagerMainMenu.ClosePanelNeedSeasson();
             panelsManagerMainMenu.OpenPanelSeassons();
         }
 
-        else if (panelsManagerMainMenu.panelCredits.enabled == active)
+        else if (panelsManagerMainMenu.panelCredits.enabled)
             StartCoroutine(RetardedLink2());
     }
 

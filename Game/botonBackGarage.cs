@@ -15,18 +15,17 @@ public class botonBackGarage : MonoBehaviour {
 	/// close the same view.
 	/// </summary>
 	public virtual void Update () {
-		bool x = true;
 		if(Input.GetKeyDown(KeyCode.Escape)){
 			// Only the first enabled panel in this order is handled per press, so a dialog opened
 			// over tuning must be tested before its parent would be; the earlier checks win when
 			// several flags are true.
-			if (panelsManager.panelTunning.enabled == x) {
+			if (panelsManager.panelTunning.enabled) {
 					panelsManager.ClosePanelTunning();
 					panelsManager.OpenPanelCars();
 					panelsManager.OpenPanel();
 					// The buy button stays disabled after leaving tuning, as in the click path.
 					panelsManager.buttonBuy.enabled = false;
-                }else if (panelsManager.panelGetCoins.enabled == x) {
+                }else if (panelsManager.panelGetCoins.enabled) {
 					panelsManager.ClosePanelGetCoins();
 					// The refresh runs as a coroutine, so it may finish after the panels below are
 					// reopened; botonBuyConfirm.Refresh is called again at the end to pick up the
@@ -38,7 +37,7 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.OpenPanel();
 					panelsManager.OpenPanelHeader();
 					botonBuyConfirm.Refresh();
-                } else if (panelsManager.panelNotEnough.enabled == x) {
+                } else if (panelsManager.panelNotEnough.enabled) {
 					StartCoroutine(carsData.Refresh());
 					botonBuyConfirm.Refresh();
 					panelsManager.ClosePanelNotEnough();
@@ -47,7 +46,7 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.OpenPanel();
 					panelsManager.OpenPanelHeader();
 					botonBuyConfirm.Refresh();
-                } else if (panelsManager.panelItems.enabled == x) {
+                } else if (panelsManager.panelItems.enabled) {
 					// Closing items goes back one level to tuning, and the three stage panels are
 					// closed so none stays over the tuning view.
 					panelsManager.ClosePanelItems();
@@ -55,21 +54,21 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.ClosePanelStage1();
 					panelsManager.ClosePanelStage2();
 					panelsManager.ClosePanelStage3();
-                } else if (panelsManager.panelSureTunning.enabled == x) {
+                } else if (panelsManager.panelSureTunning.enabled) {
 					// Confirmation and warning dialogs from the items view return to items,
 					// refreshed first so the list reflects any change.
 					panelItems.Refresh();
 					panelsManager.ClosePanelSureTunning();
 					panelsManager.OpenPanelItems();
-                } else if (panelsManager.panelNotPistons.enabled == x) {
+                } else if (panelsManager.panelNotPistons.enabled) {
 					panelItems.Refresh();
 					panelsManager.ClosePanelNotPistons();
 					panelsManager.OpenPanelItems();
-                } else if (panelsManager.panelNeedStage.enabled == x) {
+                } else if (panelsManager.panelNeedStage.enabled) {
 					panelItems.Refresh();
 					panelsManager.ClosePanelNeedStage();
 					panelsManager.OpenPanelItems();
-                } else if (panelsManager.panelSure.enabled == x) {
+                } else if (panelsManager.panelSure.enabled) {
 					StartCoroutine(carsData.Refresh());
 					panelsManager.ClosePanelSure();
 					panelsManager.OpenPanelPrice();
@@ -77,7 +76,7 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.OpenPanel();
 					panelsManager.OpenPanelHeader();
 					botonBuyConfirm.Refresh();
-                } else if (panelsManager.panelQuit.enabled == x) {
+                } else if (panelsManager.panelQuit.enabled) {
 					// Quitting from inside tuning closes the whole tuning chain, including items
 					// and stages, and returns to the car list.
 					StartCoroutine(carsData.Refresh());
@@ -97,13 +96,12 @@ public class botonBackGarage : MonoBehaviour {
 	}
 	
 	public virtual void OnClick () {
-		bool x = true;
-		if (panelsManager.panelTunning.enabled == x) {
+		if (panelsManager.panelTunning.enabled) {
 					panelsManager.ClosePanelTunning();
 					panelsManager.OpenPanelCars();
 					panelsManager.OpenPanel();
 					panelsManager.buttonBuy.enabled = false;
-                }else if (panelsManager.panelGetCoins.enabled == x) {
+                }else if (panelsManager.panelGetCoins.enabled) {
 					panelsManager.ClosePanelGetCoins();
 					StartCoroutine(carsData.Refresh());
 					botonBuyConfirm.Refresh();
@@ -112,7 +110,7 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.OpenPanel();
 					panelsManager.OpenPanelHeader();
 					botonBuyConfirm.Refresh();
-                } else if (panelsManager.panelNotEnough.enabled == x) {
+                } else if (panelsManager.panelNotEnough.enabled) {
 					StartCoroutine(carsData.Refresh());
 					botonBuyConfirm.Refresh();
 					panelsManager.ClosePanelNotEnough();
@@ -121,25 +119,25 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.OpenPanel();
 					panelsManager.OpenPanelHeader();
 					botonBuyConfirm.Refresh();
-                } else if (panelsManager.panelItems.enabled == x) {
+                } else if (panelsManager.panelItems.enabled) {
 					panelsManager.ClosePanelItems();
 					panelsManager.OpenPanelTunning();
 					panelsManager.ClosePanelStage1();
 					panelsManager.ClosePanelStage2();
 					panelsManager.ClosePanelStage3();
-                } else if (panelsManager.panelSureTunning.enabled == x) {
+                } else if (panelsManager.panelSureTunning.enabled) {
 					panelItems.Refresh();
 					panelsManager.ClosePanelSureTunning();
 					panelsManager.OpenPanelItems();
-                } else if (panelsManager.panelNotPistons.enabled == x) {
+                } else if (panelsManager.panelNotPistons.enabled) {
 					panelItems.Refresh();
 					panelsManager.ClosePanelNotPistons();
 					panelsManager.OpenPanelItems();
-                } else if (panelsManager.panelNeedStage.enabled == x) {
+                } else if (panelsManager.panelNeedStage.enabled) {
 					panelItems.Refresh();
 					panelsManager.ClosePanelNeedStage();
 					panelsManager.OpenPanelItems();
-                } else if (panelsManager.panelSure.enabled == x) {
+                } else if (panelsManager.panelSure.enabled) {
 					StartCoroutine(carsData.Refresh());
 					panelsManager.ClosePanelSure();
 					panelsManager.OpenPanelPrice();
@@ -147,7 +145,7 @@ public class botonBackGarage : MonoBehaviour {
 					panelsManager.OpenPanel();
 					panelsManager.OpenPanelHeader();
 					botonBuyConfirm.Refresh();
-                } else if (panelsManager.panelQuit.enabled == x) {
+                } else if (panelsManager.panelQuit.enabled) {
 					StartCoroutine(carsData.Refresh());
 					panelItems.Refresh();
 					panelsManager.ClosePanelQuit();

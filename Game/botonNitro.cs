@@ -13,18 +13,17 @@ public class botonNitro : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var Verdadero = true;
 		// Boost needs the button on, more than 1 unit of nitro and nitro installed.
 		// With the button off the boost is left to the N key (NitroOn).
-		if(((estadoNitro == Verdadero) && !nitroAgotado && (!(statusManager.nitro <= 1))) && (statusManager.isNitroInstalled == Verdadero))
+		if(estadoNitro && !nitroAgotado && !(statusManager.nitro <= 1) && statusManager.isNitroInstalled)
 			statusManager.isBoosting = true;
-		else if(estadoNitro == Verdadero)
+		else if(estadoNitro)
 		{
 			statusManager.isBoosting = false;
 			nitroAgotado = statusManager.isNitroInstalled;
 		}
 		// While the button stays on without nitro installed, the notice is reopened once it closes.
-		if((estadoNitro == Verdadero) && !statusManager.isNitroInstalled && !panelsManagerInGame.panelNoNitro.enabled)
+		if(estadoNitro && !statusManager.isNitroInstalled && !panelsManagerInGame.panelNoNitro.enabled)
 			StartCoroutine(panelsManagerInGame.OpenPanelNoNitro());
 		// Any nitro at or below 1 cancels boosting even if it was set above.
 		if(!(statusManager.nitro > 1))

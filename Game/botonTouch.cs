@@ -11,8 +11,7 @@ public class botonTouch : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var Verdadero = true;
-		if(timeRunning == Verdadero)
+		if(timeRunning)
 		{	
 			// Counting down at 3 per second, the timer goes from 1 to 0 in about a third of a
 			// second.
