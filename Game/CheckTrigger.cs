@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -66,16 +65,16 @@ public class CheckTrigger : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		labelLap.text = new StringBuilder().Append("LAP 1/").Append(levelManager.laps).ToString();
+		labelLap.text = "LAP 1/" + levelManager.laps;
 	}
 
 	public virtual void OnTriggerEnter(Collider collider)
 	{
 		// One collider may carry either marker. The player and rival branches are independent, so
 		// a collider with both runs both.
-		checkSecurePlayer component = (checkSecurePlayer)collider.GetComponent(typeof(checkSecurePlayer));
-		checkSecureRival component2 = (checkSecureRival)collider.GetComponent(typeof(checkSecureRival));
-		if ((bool)component)
+		checkSecurePlayer player = (checkSecurePlayer)collider.GetComponent(typeof(checkSecurePlayer));
+		checkSecureRival rival = (checkSecureRival)collider.GetComponent(typeof(checkSecureRival));
+		if (player)
 		{
 			// The respawn target is read before respawnPoint is moved to this checkpoint. A missed
 			// checkpoint therefore returns the car to the last one passed in order, not to this
@@ -141,7 +140,7 @@ public class CheckTrigger : MonoBehaviour
 						{
 							timeLap2Player = levelManager.timePlayer;
 							levelManager.currentLap = 2;
-							labelLap.text = new StringBuilder().Append("LAP 2/").Append(levelManager.laps).ToString();
+							labelLap.text = "LAP 2/" + levelManager.laps;
 							if (!(timeLap2Rival <= 0))
 							{
 								if (!(timeLap2Player <= timeLap2Rival))
@@ -179,7 +178,7 @@ public class CheckTrigger : MonoBehaviour
 							{
 								timeLap3Player = levelManager.timePlayer;
 								levelManager.currentLap = 3;
-								labelLap.text = new StringBuilder().Append("LAP 3/").Append(levelManager.laps).ToString();
+								labelLap.text = "LAP 3/" + levelManager.laps;
 								if (!(timeLap3Rival <= 0))
 								{
 									if (!(timeLap3Player <= timeLap3Rival))
@@ -264,7 +263,7 @@ public class CheckTrigger : MonoBehaviour
 		}
 		// The rival path mirrors the player path but does no order check or respawn. Every rival
 		// pass fills the next empty lap slot.
-		if ((bool)component2)
+		if (rival)
 		{
 			if (timeLap1Rival == 0)
 			{

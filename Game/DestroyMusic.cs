@@ -9,10 +9,10 @@ public class DestroyMusic : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		GameObject gameObject = GameObject.Find("CatoLoop");
-		if ((bool)gameObject)
+		GameObject catoLoop = GameObject.Find("CatoLoop");
+		if (catoLoop)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Destroy(catoLoop);
 		}
 	}
 	

@@ -103,7 +103,7 @@ public class FinishManager : MonoBehaviour
 		}
 		// The music preference is read once here. Finish compares it with "on" to decide whether
 		// the loop plays.
-		music = PlayerPrefs.GetString("music").ToString();
+		music = PlayerPrefs.GetString("music");
 		((BoxCollider)buttonNext.GetComponent(typeof(BoxCollider))).enabled = false;
 		((UISprite)buttonNext.GetComponentInChildren(typeof(UISprite))).enabled = false;
 		((UILabel)buttonNext.GetComponentInChildren(typeof(UILabel))).enabled = false;
@@ -283,10 +283,10 @@ public class FinishManager : MonoBehaviour
 		if (levelManager.raceType == "1vs1" || levelManager.raceType == "1vs1Race")
 		{
 			camaraManager.camFinish.enabled = false;
-			((CamSmoothFollow)((Component)camaraManager.camAI).GetComponent(typeof(CamSmoothFollow))).enabled = true;
-			((CamAIRandom)((Component)camaraManager.camAI).GetComponent(typeof(CamAIRandom))).enabled = true;
+			((CamSmoothFollow)camaraManager.camAI.GetComponent(typeof(CamSmoothFollow))).enabled = true;
+			((CamAIRandom)camaraManager.camAI.GetComponent(typeof(CamAIRandom))).enabled = true;
 			camaraManager.camAI.enabled = true;
-			((AudioListener)((Component)camaraManager.camAI).GetComponent(typeof(AudioListener))).enabled = true;
+			((AudioListener)camaraManager.camAI.GetComponent(typeof(AudioListener))).enabled = true;
 		}
 	}
 

@@ -94,22 +94,22 @@ public class LargadaManager : MonoBehaviour
 		// barrier by its plain name.
 		stopCollider.name = "StopCollider";
 		panelsManagerInGame.acelerador.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		sonidoLargadaRival.Play();
-		yield return new WaitForSeconds(((float)2));
+		yield return new WaitForSeconds(2);
 		// Each step plays beep1 and lights the next lamp while switching off the previous one, so
 		// only one lamp shows at a time. The last step uses beep2.
 		beep1.audio.Play();
 		semaforo1.renderer.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo2.renderer.enabled = true;
 		semaforo1.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo3.renderer.enabled = true;
 		semaforo2.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep2.audio.Play();
 		semaforo4.renderer.enabled = true;
 		semaforo3.renderer.enabled = false;
@@ -118,13 +118,13 @@ public class LargadaManager : MonoBehaviour
 		levelManager.timeRivalStart = true;
 		yield return new WaitForSeconds(1.5f);
 		semaforo4.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		// Started as its own coroutine so the approach runs alongside the four-second wait below
 		// instead of holding up this sequence.
 		StartCoroutine(AcomodarLargada());
 		// This wait gives AcomodarLargada's two-second push time to finish before the cameras
 		// switch.
-		yield return new WaitForSeconds(((float)4));
+		yield return new WaitForSeconds(4);
 		aILight.enabled = false;
 		playerLight.enabled = false;
 		camaraManager.camStart.enabled = false;
@@ -136,15 +136,15 @@ public class LargadaManager : MonoBehaviour
 		yield return new WaitForSeconds(1.8f);
 		beep1.audio.Play();
 		semaforo1.renderer.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo2.renderer.enabled = true;
 		semaforo1.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo3.renderer.enabled = true;
 		semaforo2.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep2.audio.Play();
 		semaforo4.renderer.enabled = true;
 		semaforo3.renderer.enabled = false;
@@ -155,7 +155,7 @@ public class LargadaManager : MonoBehaviour
 		// The player timer starts only here, on the final lamp, together with the throttle,
 		// handbrake and gauges, so no time counts while the player cannot drive.
 		levelManager.timePlayerStart = true;
-		yield return new WaitForSeconds(((float)10));
+		yield return new WaitForSeconds(10);
 	}
 	
 	/// <summary>
@@ -169,9 +169,9 @@ public class LargadaManager : MonoBehaviour
 		stopCollider = (Instantiate(Resources.Load("StopCollider"), stopColliderPoint.position, stopColliderPoint.rotation) as GameObject);
 		stopCollider.name = "StopCollider";
 		panelsManagerInGame.acelerador.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		StartCoroutine(AcomodarLargada());
-		yield return new WaitForSeconds(((float)3));
+		yield return new WaitForSeconds(3);
 		playerLight.enabled = false;
 		camaraManager.camStart.enabled = false;
 		(camaraManager.camStart.GetComponent(typeof(AudioListener)) as AudioListener).enabled = false;
@@ -182,15 +182,15 @@ public class LargadaManager : MonoBehaviour
 		yield return new WaitForSeconds(1.8f);
 		beep1.audio.Play();
 		semaforo1.renderer.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo2.renderer.enabled = true;
 		semaforo1.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo3.renderer.enabled = true;
 		semaforo2.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep2.audio.Play();
 		semaforo4.renderer.enabled = true;
 		semaforo3.renderer.enabled = false;
@@ -199,7 +199,7 @@ public class LargadaManager : MonoBehaviour
 		hudManager.uISpriteTachL.enabled = true;
 		hudManager.uISpriteTachR.enabled = true;
 		levelManager.timePlayerStart = true;
-		yield return new WaitForSeconds(((float)10));
+		yield return new WaitForSeconds(10);
 	}
 	
 	/// <summary>
@@ -209,10 +209,10 @@ public class LargadaManager : MonoBehaviour
 	public virtual  IEnumerator Semaforo1vs1Race()
 	{
 		panelsManagerInGame.acelerador.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		semaforo4.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
-		yield return new WaitForSeconds(((float)3));
+		yield return new WaitForSeconds(1);
+		yield return new WaitForSeconds(3);
 		aILight.enabled = false;
 		playerLight.enabled = false;
 		camaraManager.camStart.enabled = false;
@@ -224,15 +224,15 @@ public class LargadaManager : MonoBehaviour
 		yield return new WaitForSeconds(1.8f);
 		beep1.audio.Play();
 		semaforo1.renderer.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo2.renderer.enabled = true;
 		semaforo1.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo3.renderer.enabled = true;
 		semaforo2.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep2.audio.Play();
 		semaforo4.renderer.enabled = true;
 		semaforo3.renderer.enabled = false;
@@ -255,9 +255,9 @@ public class LargadaManager : MonoBehaviour
 		stopCollider = (Instantiate(Resources.Load("StopCollider"), stopColliderPoint.position, stopColliderPoint.rotation) as GameObject);
 		stopCollider.name = "StopCollider";
 		panelsManagerInGame.acelerador.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		StartCoroutine(AcomodarLargada());
-		yield return new WaitForSeconds(((float)3));
+		yield return new WaitForSeconds(3);
 		playerLight.enabled = false;
 		camaraManager.camStart.enabled = false;
 		(camaraManager.camStart.GetComponent(typeof(AudioListener)) as AudioListener).enabled = false;
@@ -268,15 +268,15 @@ public class LargadaManager : MonoBehaviour
 		yield return new WaitForSeconds(1.8f);
 		beep1.audio.Play();
 		semaforo1.renderer.enabled = true;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo2.renderer.enabled = true;
 		semaforo1.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep1.audio.Play();
 		semaforo3.renderer.enabled = true;
 		semaforo2.renderer.enabled = false;
-		yield return new WaitForSeconds(((float)1));
+		yield return new WaitForSeconds(1);
 		beep2.audio.Play();
 		semaforo4.renderer.enabled = true;
 		semaforo3.renderer.enabled = false;
@@ -285,7 +285,7 @@ public class LargadaManager : MonoBehaviour
 		hudManager.uISpriteTachL.enabled = true;
 		hudManager.uISpriteTachR.enabled = true;
 		levelManager.timePlayerStart = true;
-		yield return new WaitForSeconds(((float)10));
+		yield return new WaitForSeconds(10);
 	}
 	
 	/// <summary>
@@ -298,7 +298,7 @@ public class LargadaManager : MonoBehaviour
 		// to the line.
 		carControl.handbrakeInput = 0;
 		carControl.motorInput = 0.25f;
-		yield return new WaitForSeconds(((float)2));
+		yield return new WaitForSeconds(2);
 		carControl.motorInput = 0;
 	}
 	
@@ -308,12 +308,12 @@ public class LargadaManager : MonoBehaviour
 	/// </summary>
 	public virtual  void Main()
 	{
-		if (((bool)(GameObject.Find("AILight"))))
+		if (GameObject.Find("AILight"))
 		{
 			aILight = (GameObject.Find("AILight").GetComponent(typeof(Light)) as Light);
 		}
 		playerLight = (GameObject.Find("PlayerLight").GetComponent(typeof(Light)) as Light);
-		if (((bool)(GameObject.Find("largadaRival"))))
+		if (GameObject.Find("largadaRival"))
 		{
 			sonidoLargadaRival = (GameObject.Find("largadaRival").GetComponent(typeof(AudioSource)) as AudioSource);
 		}

@@ -48,7 +48,7 @@ public class MainMenuControlx : MonoBehaviour
        {          
         // A missing key gives an empty string, which matches neither branch in Start, so the
         // heights keep their inspector values.
-        mainMenuTransition = PlayerPrefs.GetString("mainMenuTransition").ToString();
+        mainMenuTransition = PlayerPrefs.GetString("mainMenuTransition");
         
         outButtons = false;
 

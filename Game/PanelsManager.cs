@@ -726,7 +726,7 @@ public class PanelsManager : MonoBehaviour
 		// Uses the GameObject itself rather than a component, because these two buttons are hidden
 		// with SetActive. If CloseBotonBuyCar or CloseBotonGoRaceCar has already run, Find cannot
 		// see the inactive object and stores null.
-		botonBuyCar = (GameObject)GameObject.Find("BotonBuyCar");
-		botonGoRaceCar = (GameObject)GameObject.Find("BotonGoRaceCar");
+		botonBuyCar = GameObject.Find("BotonBuyCar");
+		botonGoRaceCar = GameObject.Find("BotonGoRaceCar");
 	}
 }

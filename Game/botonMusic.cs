@@ -14,7 +14,7 @@ public class botonMusic : MonoBehaviour
 	{
 		// A missing key gives an empty string, which matches neither branch, so sprites and music
 		// stay as set in the scene.
-		music = PlayerPrefs.GetString("music").ToString();
+		music = PlayerPrefs.GetString("music");
 		
 		if(music == "on")
 		{

@@ -32,7 +32,7 @@ public class bp : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (Equals(Event.current.type, EventType.Repaint))
+		if (Event.current.type == EventType.Repaint)
 		{
 			// Each field divides the screen size, so xHealth 4 on an 800-pixel-wide screen puts
 			// the bar at x 200.
@@ -40,7 +40,7 @@ public class bp : MonoBehaviour
 			Graphics.DrawTexture(position, textureHealth, matHealth);
 		}
 		// The boost bar is drawn only while nitro exceeds 1.
-		if (Equals(Event.current.type, EventType.Repaint) && statusManager.nitro > 1)
+		if (Event.current.type == EventType.Repaint && statusManager.nitro > 1)
 		{
 			Rect position = new Rect(Screen.width / xNitro, Screen.height / yNitro, Screen.width / wNitro, Screen.height / hNitro);
 			Graphics.DrawTexture(position, textureNitro, matNitro);
