@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -19,34 +18,29 @@ public class ConnectToHost : MonoBehaviour
 	{
 		HostData[] hostList = MasterServer.PollHostList();
 		string hostInfo;
-		object ips;
-		int i = 0;
-		HostData[] array2 = hostList;
-		for (int length = ((System.Array)array2).Length; i < length; i++)
+		string ips;
+		for (int i = 0; i < hostList.Length; i++)
 		{
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
+			GUILayout.BeginHorizontal();
 			// Each row shows the name, the current and maximum players, the addresses and the comment.
-			hostInfo = new StringBuilder().Append(array2[i].gameName).Append(" ").Append("" + array2[i].connectedPlayers).Append(" / ").Append("" + array2[i].playerLimit).ToString();
-			GUILayout.Label(hostInfo, new GUILayoutOption[0]);
-			GUILayout.Space((float)5);
-			ips = null;
+			hostInfo = hostList[i].gameName + " " + hostList[i].connectedPlayers + " / " + hostList[i].playerLimit;
+			GUILayout.Label(hostInfo);
+			GUILayout.Space(5);
 			ips = "[";
-			int j2 = 0;
-			string[] array3 = array2[i].ip;
-			for (int length2 = ((System.Array)array3).Length; j2 < length2; j2++)
+			for (int j = 0; j < hostList[i].ip.Length; j++)
 			{
-				ips = new StringBuilder().Append(ips).Append(array3[j2]).Append(":").Append("" + array2[i].port).Append(" ").ToString();
+				ips = ips + hostList[i].ip[j] + ":" + hostList[i].port + " ";
 			}
-			ips = new StringBuilder().Append(ips).Append("]").ToString();
-			GUILayout.Label((string)ips, new GUILayoutOption[0]);
-			GUILayout.Space((float)5);
-			GUILayout.Label(array2[i].comment, new GUILayoutOption[0]);
-			GUILayout.Space((float)5);
+			ips = ips + "]";
+			GUILayout.Label(ips);
+			GUILayout.Space(5);
+			GUILayout.Label(hostList[i].comment);
+			GUILayout.Space(5);
 			GUILayout.FlexibleSpace();
-			if (GUILayout.Button("Connect", new GUILayoutOption[0]))
+			if (GUILayout.Button("Connect"))
 			{
 				// NAT punchthrough is used only if the host registered with it.
-				Network.useNat = array2[i].useNat;
+				Network.useNat = hostList[i].useNat;
 				if (Network.useNat)
 				{
 					print("Using Nat punchthrough to connect to host");
@@ -55,7 +49,7 @@ public class ConnectToHost : MonoBehaviour
 				{
 					print("Connecting directly to host");
 				}
-				Network.Connect(array2[i].ip, array2[i].port);
+				Network.Connect(hostList[i].ip, hostList[i].port);
 			}
 			GUILayout.EndHorizontal();
 		}
