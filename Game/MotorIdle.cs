@@ -10,10 +10,8 @@ public class MotorIdle : MonoBehaviour
 	
 	public virtual void IdleSound ()
 	{
-		float idleVar = 0;
 		// Idle pitch is 0.8; full forward or reverse on the axis raises it to 1.8.
-		idleVar = Mathf.Abs(Input.GetAxis("Vertical")) + 0.8f;
-		audio.pitch = idleVar;
+		audio.pitch = Mathf.Abs(Input.GetAxis("Vertical")) + 0.8f;
 	}
 	
 	public virtual void Main () {}

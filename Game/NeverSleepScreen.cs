@@ -5,8 +5,8 @@ public class NeverSleepScreen : MonoBehaviour
    {
     public void Start ()
        {
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen on while this runs.
-        Screen.sleepTimeout = (-1);	
+        // Keeps the screen on while this runs.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;	
 	   }
 	   
 	public void Main()

@@ -10,5 +10,5 @@ public class NoCollidable : MonoBehaviour
 		/// </summary>
 		public void Main() 
 			{
-    		}	//end function Main   		
+    		}   		
 	}
