@@ -234,7 +234,7 @@ public class PanelItems : MonoBehaviour
 		labelCost3.enabled = false;
 	}
 
-	public virtual void ActiveallPrices()
+	public virtual void ActiveAllPrices()
 	{
 		ActivePrice1();
 		ActivePrice2();
@@ -282,7 +282,7 @@ public class PanelItems : MonoBehaviour
 			// Every branch first turns all three price blocks on and resets the layout, because a
 			// previous part may have disabled some of them or moved the anchors; the level checks
 			// below then switch off stages that are already bought.
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "NITRO";
 			labelDescription.text = "Nitrous oxide allows the engine to burn more fuel by providing more oxygen than air alone, resulting in a more powerful combustion. It delivers more oxygen than atmospheric air by breaking down at elevated temperatures.";
@@ -305,7 +305,7 @@ public class PanelItems : MonoBehaviour
 			(buttonBuyStage2.GetComponentInChildren(typeof(BotonBuyTunning)) as BotonBuyTunning).cost = nitroStage2Price;
 			(buttonBuyStage3.GetComponentInChildren(typeof(BotonBuyTunning)) as BotonBuyTunning).cost = nitroStage3Price;
 			botonbuyConfirmTunning.item = "Nitro";
-			// Nitro level 0 runs from 0 to 3. While the level is 0 the buy buttons depend on
+			// The nitro level runs from 0 to 3. While the level is 0 the buy buttons depend on
 			// pistons: with none, every stage is locked as "pistons"; with pistons, only stage 1
 			// is buyable and the later ones need stage 1 first.
 			if (carsData.nitro == 0)
@@ -375,7 +375,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "turbo")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "TURBO";
 			labelDescription.text = "A turbocharged engine can be more powerful and efficient than a naturally aspirated engine because the turbine forces more air, and proportionately more fuel, into the combustion chamber than atmospheric pressure alone.";
@@ -463,7 +463,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "ecu")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "ECU";
 			labelDescription.text = "ECU Remapping is an excellent way of adding power to the car. Precise management of the engine ignition timing is possible and you can achieve the maximum power output throughout the rev range.";
@@ -496,7 +496,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "camshaft")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "CAMSHAFT";
 			labelDescription.text = "Street race or racing camshafts increases high RPM engine performance. The camshaft determines the amount of time that the head valves are open and how much they are open.";
@@ -549,7 +549,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "exhaust")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "EXHAUST";
 			labelDescription.text = "An aftermarket performance exhaust can free some of the power in your engine. These systems allow for a quicker, more efficient path for exhaust gases to escape improving the car's performance.";
@@ -626,7 +626,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "pistons")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "PISTONS";
 			labelDescription.text = "Forged pistons are more durable and easily customized to any configuration, which is essential in engine tuning.  The manufacturing techniques employed in the making of a forged piston make it stronger than cast pistons.";
@@ -654,7 +654,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "flywheel")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "FLYWHEEL";
 			labelDescription.text = "A lightweight flywheel allows to decrease the amount of rotating mass the engine has to move, thus freeing up horsepower and allowing quicker revs.";
@@ -682,7 +682,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "suspension")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "SUSPENSION";
 			labelDescription.text = "Performance dampers will prevent the wheel from moving up and down so as to remain in contact with the road surface. A wheel that can be moved up and down too easily will be pushed off the road surface by bumps, not absorbing them correctly.";
@@ -716,7 +716,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "springs")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "SPRINGS";
 			labelDescription.text = "Springs are the suspension elements that supports the weight of the car and determine how much load it will take to compress that corner a certian amount. Performance springs lower the suspension height.";
@@ -749,7 +749,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "brakes")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "BRAKES";
 			labelDescription.text = "Performance brakes reduce braking distance and fatigue that occurs in prolonged heavy braking, typical of racing or sport driving.";
@@ -803,7 +803,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "tires")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "TIRES";
 			labelDescription.text = "Sports tires ensure better cornering grip, improved acceleration and braking distances. Thanks to its special design also let you ride at higher speeds.";
@@ -855,7 +855,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "traction")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "TRACTION";
 			labelDescription.text = "4WD conversion. Converting a 2WD vehicle into 4WD is a big challenge! Awesome traction, excellent cornering behavior, are a few characteristics.";
@@ -889,7 +889,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "shield")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "SHIELD";
 			labelDescription.text = "Reinforce critical points of the structure and chassis of the car allows to get less damage on impacts and difficult terrain. Disadvantages: adds quite weight to the car thus worsening their general behavior.";
@@ -966,7 +966,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "lighten")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "LIGHTEN";
 			labelDescription.text = "Remove unnecessary parts of the car helps to reduce weight and gain performance. Some of the things removed are: back seats, spare tire, dashboard, door panels, carpet, etc...";
@@ -1043,7 +1043,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "abs")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "ABS";
 			labelDescription.text = "ABS is an safety system that allows the wheels to maintain tractive contact with the road surface according to driver inputs while braking, preventing the wheels from locking up and avoiding uncontrolled skidding.";
@@ -1089,7 +1089,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "esp")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "ESP";
 			labelDescription.text = "ESP is a safety system that improves the vehicle's stability by detecting loss of traction. When ESP detects loss of steering control, it automatically applies the brakes to help steer the vehicle where the driver intends to go.";
@@ -1135,7 +1135,7 @@ public class PanelItems : MonoBehaviour
 		}
 		else if (item == "tc")
 		{
-			ActiveallPrices();
+			ActiveAllPrices();
 			RefreshImprovement();
 			spriteItem.spriteName = "TC";
 			labelDescription.text = "Traction control (TC) is a safety system designed to prevent wheel slippage when the driver exceeds the acceleration of the vehicle or ground is very slippery like ice.";
