@@ -322,13 +322,13 @@ public class BotonLevel : MonoBehaviour {
 			// The key is "level" + number + "Stars", for example "level7Stars". Only the values 1
 			// to 3 change the sprite. A missing key reads as 0, and 0 or any other value leaves
 			// the sprite as it was.
-			if(PlayerPrefs.GetInt(("level") + levelNumber + ("Stars")) == 3)
+			if(PlayerPrefs.GetInt("level" + levelNumber + "Stars") == 3)
 				statusLevelSprite.spriteName = "Stars_3";
 			
-			else if(PlayerPrefs.GetInt(("level") + levelNumber + ("Stars")) == 2)
+			else if(PlayerPrefs.GetInt("level" + levelNumber + "Stars") == 2)
 				statusLevelSprite.spriteName = "Stars_2";
 			
-			else if(PlayerPrefs.GetInt(("level") + levelNumber + ("Stars")) == 1)
+			else if(PlayerPrefs.GetInt("level" + levelNumber + "Stars") == 1)
 				statusLevelSprite.spriteName = "Stars_1";
 
 

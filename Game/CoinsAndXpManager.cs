@@ -76,8 +76,8 @@ public class CoinsAndXpManager : MonoBehaviour
 		}
 		// This uses currentXP as loaded in Start. Calling it twice in one scene overwrites the
 		// save instead of stacking the rewards.
-		newCurrentXP = (((((currentXP + xPRaceCompleted)) + xPRacewin)) + xPLapRecordLap);
-		newCurrentCoins = ((currentCoins + coinsWin));
+		newCurrentXP = currentXP + xPRaceCompleted + xPRacewin + xPLapRecordLap;
+		newCurrentCoins = currentCoins + coinsWin;
 		PlayerPrefs.SetInt("xp", newCurrentXP);
 		PlayerPrefs.SetInt("coins", newCurrentCoins);
 		PlayerPrefs.Save();

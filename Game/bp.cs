@@ -50,20 +50,20 @@ public class bp : MonoBehaviour
 	public virtual void Update()
 	{
 		// Cutoff rises as health falls: health 25 gives 0.75, so less of the bar is drawn.
-		float num = 1 - statusManager.health / 100;
+		float healthCutoff = 1 - statusManager.health / 100;
 		// At full health or above the cutoff is held at a small positive value rather than zero or
 		// below.
-		if (!(num > 0f))
+		if (!(healthCutoff > 0f))
 		{
-			num = 0.02f;
+			healthCutoff = 0.02f;
 		}
-		matHealth.SetFloat("_Cutoff", num);
-		float num2 = 1 - statusManager.nitro / 100;
-		if (!(num2 > 0f))
+		matHealth.SetFloat("_Cutoff", healthCutoff);
+		float nitroCutoff = 1 - statusManager.nitro / 100;
+		if (!(nitroCutoff > 0f))
 		{
-			num2 = 0.0001f;
+			nitroCutoff = 0.0001f;
 		}
-		matNitro.SetFloat("_Cutoff", num2);
+		matNitro.SetFloat("_Cutoff", nitroCutoff);
 	}
 
 	public virtual void Main()

@@ -9,7 +9,7 @@ public class rpmGuitext : MonoBehaviour
 	
 	public float rpmFloat;
 	public string rpmString;
-	public int gearFloat;
+	public int gear;
 	public string gearString;
 	
 	public void Main ()	{	inputData = (CarSound)GetComponent(typeof(CarSound));	}
@@ -21,8 +21,8 @@ public class rpmGuitext : MonoBehaviour
 		rpmString = rpmFloat.ToString("0000 RPM");
 		rpmGUItext.text = rpmString;
 		
-		gearFloat = inputData.currentGear;
-		gearString = gearFloat.ToString();
+		gear = inputData.currentGear;
+		gearString = gear.ToString();
 		
 		// Gear -1 is shown as R and gear 0 as N; other gears show their number.
 		if(gearString == "-1")

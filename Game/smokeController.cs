@@ -7,8 +7,8 @@ public class smokeController : MonoBehaviour
 	public Light fireLight;
 	public GameObject fireOut;
 
-	public 	CarControl isSmoking;
-	public 	CarControl isOnFire;
+	public 	CarControl smokeCarControl;
+	public 	CarControl fireCarControl;
 	
 	public void Start () 
 	{
@@ -22,13 +22,13 @@ public class smokeController : MonoBehaviour
 	{
 		// Smoke appears once motorMax falls to 3 or below, and fire from 1.5 or below, so fire
 		// always comes with smoke.
-		if(isSmoking.motorMax <= 3)
+		if(smokeCarControl.motorMax <= 3)
 		{
 			smoke.particleEmitter.emit = true;
 		}
 		else smoke.particleEmitter.emit = false;
 		
-		if(isSmoking.motorMax <= 1.5f)
+		if(smokeCarControl.motorMax <= 1.5f)
 		{
 			fireIn.particleEmitter.emit = true;
 			fireOut.particleEmitter.emit = true;
@@ -45,8 +45,8 @@ public class smokeController : MonoBehaviour
 	
 	public void Main ()
 	{
-		// Both fields refer to the same CarControl; only isSmoking is read in Update.
-		isSmoking = (CarControl)GetComponent(typeof(CarControl));
-		isOnFire = (CarControl)GetComponent(typeof(CarControl));
+		// Both fields refer to the same CarControl; only smokeCarControl is read in Update.
+		smokeCarControl = (CarControl)GetComponent(typeof(CarControl));
+		fireCarControl = (CarControl)GetComponent(typeof(CarControl));
 	}
 }

@@ -10,11 +10,11 @@ public class tableromanager : MonoBehaviour
 	public Light lightRed;
 	public Light lightYellow;
 	
-	public CarSound intro;
+	public CarSound carSound;
 	
 	/// <summary>
 	/// Takes CarSound from the same GameObject, so that object must also carry one.
 	/// </summary>
-	public void Main ()	{	intro = (CarSound)GetComponent(typeof(CarSound));	}
+	public void Main ()	{	carSound = (CarSound)GetComponent(typeof(CarSound));	}
 	
 }
