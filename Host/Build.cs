@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class Build
 {
-	/// <summary>An object at a place, under a parent, with components added in order.</summary>
+	/// <summary>An object under a parent, with components added in order.</summary>
 	public static GameObject Obj(string name, Transform parent = null, params Type[] components)
 	{
 		var go = new GameObject(name);

@@ -118,10 +118,9 @@ public static partial class Scenes
 			for (int level = season * 8 - 7; level <= season * 8; level++)
 			{
 				GameObject button = Button("ButtonLevel" + level, panelSeason.transform, "");
-				int n = level;
 				button.Add<BotonLevel>(b =>
 				{
-					b.levelNumber = n;
+					b.levelNumber = level;
 					b.botonSprite = button.GetComponentInChildren<UISprite>();
 					b.botonLabel = button.GetComponentInChildren<UILabel>();
 					b.botonLabel.enabled = false;

@@ -18,6 +18,5 @@ public class CarSettings : MonoBehaviour { public int mainTractionAxle; public b
 
 public class CamSmoothFollow : MonoBehaviour
 {
-	public Transform target;
 	public float distance = 5, height = 2, targetHeightRatio = 0.5f, heightDamping = 2, rotationDamping = 3, velocityDamping = 1;
 }

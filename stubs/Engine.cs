@@ -63,7 +63,6 @@ namespace UnityEngine
 		internal bool keep, isPrefab;
 		bool activeSelfValue = true;
 		public string tag = "Untagged";
-		public int layer;
 		public readonly Transform transform;
 
 		public GameObject() : this("New Game Object") { }
@@ -76,7 +75,6 @@ namespace UnityEngine
 
 		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy { get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value) { activeSelfValue = value; }
 
 		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
@@ -111,11 +109,9 @@ namespace UnityEngine
 		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Light light { get { return GetComponent<Light>(); } }
 		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
 		public static GameObject Find(string name) { return Engine.Scene.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
@@ -145,15 +141,8 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObject.SendMessage(method, value, options); }
-		public Renderer renderer { get { return gameObject.renderer; } }
-		public Collider collider { get { return gameObject.collider; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public AudioSource audio { get { return gameObject.audio; } }
-		public Camera camera { get { return gameObject.camera; } }
-		public Light light { get { return gameObject.light; } }
-		public ParticleEmitter particleEmitter { get { return gameObject.particleEmitter; } }
 	}
 
 	public class Behaviour : Component
@@ -219,7 +208,7 @@ namespace UnityEngine
 			object result;
 			try { result = m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value }); }
 			catch (TargetInvocationException e) { Debug.LogError(c.GetType().Name + "." + m.Name + ": " + e.InnerException); return null; }
-			return result is IEnumerator e2 ? StartCoroutine(c, e2) : result;
+			return result is IEnumerator routine ? StartCoroutine(c, routine) : result;
 		}
 		static readonly Dictionary<(Type, string, Type), MethodInfo> Methods = new Dictionary<(Type, string, Type), MethodInfo>();
 		static MethodInfo Method(Type type, string name, object value)
@@ -251,7 +240,7 @@ namespace UnityEngine
 				IEnumerator e = co.stack.Peek();
 				bool more;
 				try { more = e.MoveNext(); }
-				catch (Exception x) { Debug.LogError(co.owner.GetType().Name + " coroutine: " + x); co.done = true; return; }
+				catch (Exception error) { Debug.LogError(co.owner.GetType().Name + " coroutine: " + error); co.done = true; return; }
 				if (!more) { co.stack.Pop(); continue; }
 				switch (e.Current)
 				{
@@ -297,7 +286,7 @@ namespace UnityEngine
 			ToStart.Clear();
 			Touching.Clear();
 			PendingLevel = null;
-			Time.time = Time.fixedTime = Time.unscaledTime = fixedTime = 0;
+			Time.time = fixedTime = 0;
 			Time.timeScale = 1;
 			Input.Held.Clear();
 			Input.Axes.Clear();
@@ -339,12 +328,10 @@ namespace UnityEngine
 			RunStarts();
 			float dt = FrameTime * Time.timeScale;
 			Time.deltaTime = dt;
-			Time.unscaledTime += FrameTime;
 			fixedTime += dt;
 			while (fixedTime >= Time.fixedDeltaTime - 1e-6f)
 			{
 				fixedTime -= Time.fixedDeltaTime;
-				Time.fixedTime += Time.fixedDeltaTime;
 				foreach (var c in Live()) if (c) Send(c, "FixedUpdate", null);
 				Triggers();
 			}
@@ -404,7 +391,7 @@ namespace UnityEngine
 		}
 		static GameObject CloneTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			var go = new GameObject(source.name) { tag = source.tag, layer = source.layer };
+			var go = new GameObject(source.name) { tag = source.tag };
 			go.SetActive(source.activeSelf);
 			map[source] = go;
 			map[source.transform] = go.transform;
@@ -414,11 +401,11 @@ namespace UnityEngine
 			go.transform.localScale = source.transform.localScale;
 			foreach (var c in source.components.Where(c => !(c is Transform)))
 			{
-				var cc = (Component)Activator.CreateInstance(c.GetType());
-				foreach (FieldInfo f in Fields(c.GetType())) f.SetValue(cc, f.GetValue(c));
-				cc.Attach(go);
-				if (cc is MonoBehaviour mb) mb.started = false;
-				map[c] = cc;
+				var copy = (Component)Activator.CreateInstance(c.GetType());
+				foreach (FieldInfo f in Fields(c.GetType())) f.SetValue(copy, f.GetValue(c));
+				copy.Attach(go);
+				if (copy is MonoBehaviour mb) mb.started = false;
+				map[c] = copy;
 			}
 			foreach (Transform child in source.transform.Children()) CloneTree(child.gameObject, go.transform, map);
 			return go;

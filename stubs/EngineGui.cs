@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum EventType { Repaint, Layout, MouseDown }
+	public enum EventType { Repaint }
 	public class Event
 	{
 		public EventType type = EventType.Repaint;
@@ -73,7 +73,7 @@ namespace UnityEngine
 
 	public static class Network
 	{
-		public static bool useNat, isServer, isClient;
+		public static bool useNat, isServer;
 		static HostData server;
 
 		/// <summary>This machine has no public address here: every host sits on the loopback address.</summary>
@@ -87,7 +87,7 @@ namespace UnityEngine
 			return NetworkConnectionError.NoError;
 		}
 		internal static HostData Server { get { return server; } }
-		internal static void Reset() { server = null; isServer = isClient = false; MasterServer.Hosts.Clear(); }
+		internal static void Reset() { server = null; isServer = false; MasterServer.Hosts.Clear(); }
 
 		/// <summary>Connects to a host of the master list and tells every script of the scene.</summary>
 		public static NetworkConnectionError Connect(string[] ip, int port)
@@ -95,7 +95,6 @@ namespace UnityEngine
 			HostData host = MasterServer.Hosts.FirstOrDefault(h => h.port == port && h.ip.SequenceEqual(ip));
 			if (host == null || host.connectedPlayers >= host.playerLimit) return NetworkConnectionError.ConnectionFailed;
 			host.connectedPlayers++;
-			isClient = true;
 			Debug.Log("connected to " + string.Join(",", ip) + ":" + port);
 			foreach (var go in Engine.Scene.Where(g => g.activeInHierarchy).ToList()) go.SendMessage("OnConnectedToServer", null, SendMessageOptions.DontRequireReceiver);
 			return NetworkConnectionError.NoError;

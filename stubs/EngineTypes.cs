@@ -38,7 +38,6 @@ namespace UnityEngine
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
 		/// <summary>Unsigned angle in degrees between two directions.</summary>
 		public static float Angle(Vector2 a, Vector2 b)
@@ -89,11 +88,11 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time, deltaTime = 0.02f, timeScale = 1, fixedTime, unscaledTime;
+		public static float time, deltaTime = 0.02f, timeScale = 1;
 		public static float fixedDeltaTime = 0.02f;
 	}
 
-	public enum RuntimePlatform { OSXEditor, WindowsEditor, Android, IPhonePlayer, LinuxPlayer }
+	public enum RuntimePlatform { Android, IPhonePlayer, LinuxPlayer }
 
 	public static class Application
 	{
@@ -113,7 +112,6 @@ namespace UnityEngine
 			Engine.PendingLevel = Engine.SceneNames[index];
 		}
 		public static void OpenURL(string url) { OpenedUrls.Add(url); Debug.Log("open url " + url); }
-		public static void Quit() { Debug.Log("quit"); }
 	}
 
 	/// <summary>Typed values in memory; Save writes them to the file that PLAYERPREFS_FILE names, read back at start.</summary>
@@ -147,8 +145,8 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None, Space, Escape, N, Return, UpArrow, DownArrow, LeftArrow, RightArrow }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum KeyCode { None, Space, Escape, N }
+	public enum TouchPhase { Began }
 	public struct Touch
 	{
 		public Vector2 position;
@@ -218,7 +216,6 @@ namespace UnityEngine
 		}
 		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
 		public Vector3 eulerAngles { get { return localRotation.eulerAngles; } set { localRotation.eulerAngles = value; } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation.eulerAngles = value; } }
 		public Transform Find(string name) { return children.FirstOrDefault(c => c.gameObject.name == name); }
 		public void RotateAround(Vector3 point, Vector3 axis, float angle) { eulerAngles += axis * angle; }
 		internal IEnumerable<Transform> Children() { return children.ToList(); }
@@ -243,10 +240,10 @@ namespace UnityEngine
 	}
 	public class BoxCollider : Collider
 	{
-		public Vector3 center, size = Vector3.one;
+		public Vector3 size = Vector3.one;
 		internal override (Vector3 min, Vector3 max) Box()
 		{
-			Vector3 c = transform.position + center, half = Vector3.Scale(size, transform.localScale) / 2;
+			Vector3 c = transform.position, half = Vector3.Scale(size, transform.localScale) / 2;
 			return (c - half, c + half);
 		}
 	}
@@ -278,7 +275,7 @@ namespace UnityEngine
 	public class Projector : Behaviour { }
 	public class GUIText : Behaviour { public string text = ""; }
 
-	public enum LightShadows { None, Hard, Soft }
+	public enum LightShadows { None, Hard }
 	public class Light : Behaviour { public LightShadows shadows; }
 
 	public class Camera : Behaviour
@@ -304,12 +301,11 @@ namespace UnityEngine
 		public float volume = 1, pitch = 1;
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
 	}
 	public class AudioListener : Behaviour { }
 
 	public struct Ray { public Vector3 origin, direction; }
-	public struct RaycastHit { public Transform transform; public Collider collider; public Vector3 point; }
+	public struct RaycastHit { public Collider collider; }
 	public static class Physics
 	{
 		/// <summary>No geometry is simulated, so a ray hits nothing.</summary>
@@ -323,7 +319,6 @@ namespace UnityEngine
 		public static readonly List<string> Calls = new List<string>();
 		public readonly string className;
 		public AndroidJavaObject(string className, params object[] args) { this.className = className; }
-		public void Call(string method, params object[] args) { Calls.Add(className + "." + method); }
 		public void CallStatic(string method, params object[] args) { Calls.Add(className + "." + method); }
 		public T GetStatic<T>(string field) where T : class
 		{
